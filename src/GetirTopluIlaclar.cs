@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using BTNetwork.Attributes;
 
 namespace TalreTo
 {

@@ -51,6 +51,7 @@ namespace TalreTo
             if (txtSifre.Text == "beos" + (DateTime.Now.Day * 2).ToString())
             {
                 tabControl1.Visible = true;
+                SetupVariables.Yonetici = true;
             
             }
         }

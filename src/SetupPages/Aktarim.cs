@@ -236,19 +236,12 @@ namespace TalreTo.SetupPages
             // controls. This flag stops WinForms from throwing InvalidOperationException on those
             // cross-thread calls.
             Control.CheckForIllegalCrossThreadCalls = false;
-            ToolStripMenuItem[] mnuitm = new ToolStripMenuItem[] {
-                new ToolStripMenuItem() { Text = "Tiklileri Al" },
-                new ToolStripMenuItem() { Text = "Tiklileri Alma" }
-            };
-            // The right-click choice on chkEmanetleriAl is stored on Sorgu, not on this page, so
-            // it applies to whatever reads Sorgu.EczanemEmanetTiklileriAl later.
-            mnuitm[0].Click += (x, y) => { Sorgu.EczanemEmanetTiklileriAl = true; };
-            mnuitm[1].Click += (x, y) => { Sorgu.EczanemEmanetTiklileriAl = false; };
-            ContextMenuStrip mnu = new ContextMenuStrip();
-
-            mnu.Items.Add(mnuitm[0]);
-            mnu.Items.Add(mnuitm[1]);
-            chkEmanetleriAl.ContextMenuStrip = mnu;
+            // The transfer controls ask for the wizard buttons through their own event; the page
+            // passes each request on to the wizard.
+            eczanemAktar1.ChangeButtonState += ChangeButtonState;
+            tebeosAktar1.ChangeButtonState += ChangeButtonState;
+            farmakomAktar1.ChangeButtonState += ChangeButtonState;
+            havanAktar1.ChangeButtonState += ChangeButtonState;
             // Only the first four tab pages, in designer order, are kept. RemoveAt(4) repeats
             // because each removal moves the next page into index 4.
             while (tbAktarim.TabPages.Count > 4)
@@ -281,7 +274,7 @@ namespace TalreTo.SetupPages
 
         private void btnEczanemAktar_Click(object sender, EventArgs e)
         {
-            Thread t = new Thread(EczanemAktarimProcess);
+            Thread t = new Thread(eczanemAktar1.EczanemAktarimProcess);
             t.Start();
             // sw is never reset, so a second click keeps adding to the earlier elapsed time.
             sw.Start();

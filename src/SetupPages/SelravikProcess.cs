@@ -269,7 +269,7 @@ namespace TalreTo.SetupPages
                 if (Tools.Eczanem != null)
                 {
                     SqlConnection connection = new SqlConnection(SetupVariables.SQLConnectionString);
-                    Result res = Tools.Insert<SelravikEntityLayer.Eczanem>(connection, Tools.Eczanem);
+                    Result res = Tools.Insert<Eczanem>(connection, Tools.Eczanem);
                     if (res.State == ResultState.Success)
                     {
                         AddEvent("Benim Eczanem", "Kart Oluşturma", "Oluşturuldu", Color.LightGreen);

@@ -113,7 +113,7 @@ cross join GenelAyarlar
                     var result = Tools.Insert<Eczanem>(conVerilen, eczanem);
                     // The details are kept in Tools.Eczanem even when the insert fails.
                     Tools.Eczanem = eczanem;
-                    if (result.State == Enums.ResultState.Success)
+                    if (result.State == ResultState.Success)
                     {
                         mesajlar.Append("KendimiAl:Başarılı;");
                         chkKendimiAl.ForeColor = Color.Green;
@@ -237,7 +237,7 @@ cross join GenelAyarlar
                                 return;
                             }
                         }
-                        if (result != null && result.State == Enums.ResultState.Success)
+                        if (result != null && result.State == ResultState.Success)
                         {
                             basarili++;
                         }
@@ -302,7 +302,7 @@ from CariKart where IdCariTipi = 2";
                     if (item.DepoAdi.Length > 0)
                     {
                         var result = Tools.Insert<Depo>(conVerilen, item);
-                        if (result.State == Enums.ResultState.Success)
+                        if (result.State == ResultState.Success)
                         {
                             basarili++;
                         }
@@ -355,7 +355,7 @@ EPosta as EczaneMail
                     foreach (Eczaneler item in eczaneler)
                     {
                         var result = Tools.Insert<Eczaneler>(conVerilen, item);
-                        if (result.State == Enums.ResultState.Success)
+                        if (result.State == ResultState.Success)
                         {
                             basarili++;
                         }
@@ -435,7 +435,7 @@ EPosta as EczaneMail
 
                             var result = Tools.Insert<ParaYazma>(conVerilen, paraYazma);
 
-                            if (result.State == Enums.ResultState.Success)
+                            if (result.State == ResultState.Success)
                             {
                                 basarili++;
                             }
@@ -500,7 +500,7 @@ when CHARINDEX(' ',DoktorAdi)>0 then
                 foreach (Doktor item in list)
                 {
                     var result = Tools.Insert<Doktor>(conVerilen, item);
-                    if (result.State == Enums.ResultState.Success)
+                    if (result.State == ResultState.Success)
                     {
                         basarili++;
                     }
@@ -582,7 +582,7 @@ where UrunStokRaf is not null
                             }
                             urun.UrunStokRaf = RowToInt(item, "UrunStokRaf");
                             var result = Tools.Update<Urun>(conVerilen, urun);
-                            if (result.State == Enums.ResultState.Success)
+                            if (result.State == ResultState.Success)
                             {
                                 basarili++;
                             }
@@ -677,7 +677,7 @@ where UrunStokRaf is not null
                         for (var i = 0; i < miktar; i++)
                         {
                             var result = Tools.Insert<Emanet>(conVerilen, emanet);
-                            if (result.State == Enums.ResultState.Success)
+                            if (result.State == ResultState.Success)
                             {
                                 basarili++;
                             }

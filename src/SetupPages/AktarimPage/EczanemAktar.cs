@@ -9,12 +9,49 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Collections.Concurrent;
 using System.Globalization;
+using System.ComponentModel;
+using System.Threading;
 using TalreTo.Models;
 
-namespace TalreTo.SetupPages
+namespace TalreTo.SetupPages.AktarimPage
 {
-    public partial class Aktarim : MyUserControl, ISetupPage
+    /// <summary>
+    /// The Eczanem transfer: the steps of the old Eczanem tab on the controls of AktarimBase. Its own
+    /// nmrParcala sets how many windows the invoice and QR-code steps cut their date range into.
+    /// </summary>
+    public class EczanemAktar : AktarimBase
     {
+        private NumericUpDown nmrParcala;
+        private Label label17;
+        private IContainer components = null;
+        public EczanemAktar()
+        {
+            InitializeComponent();
+            lblAlinan.Text = "Eczanem";
+            ToolStripMenuItem[] mnuitm = new ToolStripMenuItem[] {
+                new ToolStripMenuItem() { Text = "Tiklileri Al" },
+                new ToolStripMenuItem() { Text = "Tiklileri Alma" }
+            };
+            // The right-click choice on chkEmanetleriAl is stored on Sorgu, not on this page, so
+            // it applies to whatever reads Sorgu.EczanemEmanetTiklileriAl later.
+            mnuitm[0].Click += (x, y) => { Sorgu.EczanemEmanetTiklileriAl = true; };
+            mnuitm[1].Click += (x, y) => { Sorgu.EczanemEmanetTiklileriAl = false; };
+            ContextMenuStrip mnu = new ContextMenuStrip();
+
+            mnu.Items.Add(mnuitm[0]);
+            mnu.Items.Add(mnuitm[1]);
+            chkEmanetleriAl.ContextMenuStrip = mnu;
+        }
+
+        private void btnAktar_Click(object sender, EventArgs e)
+        {
+            // The transfer runs on its own thread. The wizard buttons stay disabled until the end of
+            // EczanemAktarimProcess enables them again.
+            Thread t = new Thread(EczanemAktarimProcess);
+            changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
+            t.Start();
+        }
+
         #region Eczanem Aktarımı
         /// <summary>
         /// Runs every checked import step in a fixed order. eEczanemCon is only queried, and all
@@ -24,14 +61,14 @@ namespace TalreTo.SetupPages
         /// marker per old cari id. ReceteAna.RxYanCariId holds the old recete satis_sira, and
         /// EldenAna.RxDoktorId the old satis satis_sira.
         /// </summary>
-        private void EczanemAktarimProcess()
+        internal void EczanemAktarimProcess()
         {
             btnAktar.Enabled = false;
             // Log entries end with ';'.
             mesajlar.Append(String.Format("Eczanem Başlangıç:{0};", DateTime.Now));
             DurumKaydet("Başladı");
             SqlConnection connection = new SqlConnection(txtSelravikConnection.Text);
-            SqlConnection eEczanemCon = new SqlConnection(txtEczanemConnection.Text);
+            SqlConnection eEczanemCon = new SqlConnection(txtAlinanConnection.Text);
             // This product and barcode index, keyed by BarkodAdi, is built once before anything is
             // written. It is used by the invoice and consignment steps; the stock step builds its
             // own.
@@ -321,7 +358,7 @@ eczane
             {
                 mesajlar.Append(string.Format("Doktorlar Başladı:{0};", DateTime.Now));
                 DurumKaydet("Devam");
-                // Only doctors with a sale dated after dtpReceteBaslangic are imported. The old id
+                // Only doctors with a sale dated after ReceteBaslangic are imported. The old id
                 // is kept in DoktorMerkezId for the prescription step.
                 StringBuilder sqlDoktorSelect = new StringBuilder();
                 sqlDoktorSelect.Append(" select");
@@ -339,7 +376,7 @@ eczane
                 sqlDoktorSelect.Append(" satis_detay as sd");
                 sqlDoktorSelect.Append(" left join satis on satis.satis_sira = sd.satis_sira");
                 sqlDoktorSelect.Append(" where");
-                sqlDoktorSelect.AppendFormat(" satis.satis_tarihi > '{0}'", dtpReceteBaslangic.Value.ToString("yyyy.MM.dd"));
+                sqlDoktorSelect.AppendFormat(" satis.satis_tarihi > '{0}'", ReceteBaslangic.ToString("yyyy.MM.dd"));
                 sqlDoktorSelect.Append(" group by satis.doktor_id");
                 sqlDoktorSelect.Append(" ) order by doktor_adi_soyadi");
                 DataTable dtDoktor = Tools.Select(eEczanemCon, sqlDoktorSelect.ToString());
@@ -543,12 +580,12 @@ from cari where tipi = 'ECZANE'");
                     builderBarkod.Append(RowToString(dr, "Barkod").Replace("'", "''"));
                     builderBarkod.Append("',");
                 }
-                builderBarkod.Remove(builderBarkod.Length - 1, 1);
-                var urunbarklar = Tools.Select<UrunIdBarkodAdi>(connection, string.Format("select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({0}) ", builderBarkod.ToString()), null, CommandType.Text);
-                AList<UrunIdBarkodAdi, string> urunAdiList = new AList<UrunIdBarkodAdi, string>("BarkodAdi");
-                foreach (var item in urunbarklar.Data)
+                if (builderBarkod.Length > 0) builderBarkod.Remove(builderBarkod.Length - 1, 1);
+                var urunbarklarStok = Tools.Select<UrunIdBarkodAdi>(connection, string.Format("select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({0}) ", builderBarkod.ToString()), null, CommandType.Text);
+                AList<UrunIdBarkodAdi, string> urunAdiListStok = new AList<UrunIdBarkodAdi, string>("BarkodAdi");
+                foreach (var item in urunbarklarStok.Data)
                 {
-                    urunAdiList.Add(item);
+                    urunAdiListStok.Add(item);
                 }
                 lblToplam.Text = "Toplam Stok : " + dt.Rows.Count;
                 foreach (DataRow dr in dt.Rows)
@@ -558,13 +595,13 @@ from cari where tipi = 'ECZANE'");
                     {
                         // Only the first product per barcode is updated. A product reached through
                         // several old barcodes keeps the stock of the last such row.
-                        var urunler = urunAdiList[sBarkod];
+                        var urunler = urunAdiListStok[sBarkod];
                         if (urunler.Count > 0)
                         {
 
                             UrunIdBarkodAdi urun = urunler[0];
                             int? stok = RowToInt(dr, "UrunStokRaf");
-                            if (!stok.HasValue && stok.Value < 1)
+                            if (!stok.HasValue || stok.Value < 1)
                             {
                                 continue;
                             }
@@ -613,36 +650,36 @@ from cari where tipi = 'ECZANE'");
                 {
                     musteriPoint.Add(item);
                 }
-                TimeSpan Fark = dtpReceteBitis.Value - dtpReceteBaslangic.Value;
+                TimeSpan Fark = ReceteBitis - ReceteBaslangic;
 
                 // fr is the window length. Both ends are inclusive, so each window covers fr+1
                 // days and the span is cut into about 12 windows. Example: 365 days gives fr 30,
                 // windows of days 1–31, 32–62 and so on, with the last one clamped to
-                // dtpReceteBitis. Under 12 days fr is 0 and every window is a single day.
+                // ReceteBitis. Under 12 days fr is 0 and every window is a single day.
                 int fr = (int)Fark.TotalDays / 12;
 
                 DateTime FBas;
-                DateTime FBit = dtpReceteBaslangic.Value.AddDays(-1);
+                DateTime FBit = ReceteBaslangic.AddDays(-1);
 
                 // Each pass starts the day after the previous window. Once the start passes
-                // dtpReceteBitis, FBit is clamped to the end date, becomes smaller than FBas, and
+                // ReceteBitis, FBit is clamped to the end date, becomes smaller than FBas, and
                 // the check below ends the loop. When FBas+fr lands exactly on the end date, that
                 // window ends there and the next pass stops.
                 while (true)
                 {
 
                     FBas = FBit.AddDays(1);
-                    if ((FBas.AddDays(fr)) != dtpReceteBitis.Value)
+                    if ((FBas.AddDays(fr)) != ReceteBitis)
                     {
                         FBit = FBas.AddDays(fr);
 
-                        if (FBit > dtpReceteBitis.Value)
+                        if (FBit > ReceteBitis)
                         {
-                            FBit = dtpReceteBitis.Value;
+                            FBit = ReceteBitis;
                         }
                         else
                         {
-                            if (dtpReceteBitis.Value == FBit)
+                            if (ReceteBitis == FBit)
                             {
                                 break;
                             }
@@ -796,29 +833,29 @@ from cari where tipi = 'ECZANE'");
                 int rzkOk = 0;
                 int rzkNok = 0;
                 int TRXSay = 0;
-                TimeSpan Fark = dtpReceteBitis.Value - dtpReceteBaslangic.Value;
+                TimeSpan Fark = ReceteBitis - ReceteBaslangic;
 
                 int fr = (int)Fark.TotalDays / 12;
 
                 DateTime FBas;
-                DateTime FBit = dtpReceteBaslangic.Value.AddDays(-1);
+                DateTime FBit = ReceteBaslangic.AddDays(-1);
 
                 // Same windowing as in the prescription step, over the same date pickers.
                 while (true)
                 {
 
                     FBas = FBit.AddDays(1);
-                    if ((FBas.AddDays(fr)) != dtpReceteBitis.Value)
+                    if ((FBas.AddDays(fr)) != ReceteBitis)
                     {
                         FBit = FBas.AddDays(fr);
 
-                        if (FBit > dtpReceteBitis.Value)
+                        if (FBit > ReceteBitis)
                         {
-                            FBit = dtpReceteBitis.Value;
+                            FBit = ReceteBitis;
                         }
                         else
                         {
-                            if (dtpReceteBitis.Value == FBit)
+                            if (ReceteBitis == FBit)
                             {
                                 break;
                             }
@@ -937,12 +974,12 @@ and r.silindi = 0
                 int hNok = 0;
                 int toplamRecete = 0;
 
-                TimeSpan Fark = dtpReceteBitis.Value - dtpReceteBaslangic.Value;
+                TimeSpan Fark = ReceteBitis - ReceteBaslangic;
 
                 int fr = (int)Fark.TotalDays / 12;
 
                 DateTime FBas;
-                DateTime FBit = dtpReceteBaslangic.Value.AddDays(-1);
+                DateTime FBit = ReceteBaslangic.AddDays(-1);
 
                 // Same windowing as in the prescription step. Because of the try inside the loop,
                 // a failing window shows its message and the loop goes on with the next one, since
@@ -952,17 +989,17 @@ and r.silindi = 0
                     try
                     {
                         FBas = FBit.AddDays(1);
-                        if ((FBas.AddDays(fr)) != dtpReceteBitis.Value)
+                        if ((FBas.AddDays(fr)) != ReceteBitis)
                         {
                             FBit = FBas.AddDays(fr);
 
-                            if (FBit > dtpReceteBitis.Value)
+                            if (FBit > ReceteBitis)
                             {
-                                FBit = dtpReceteBitis.Value;
+                                FBit = ReceteBitis;
                             }
                             else
                             {
-                                if (dtpReceteBitis.Value == FBit)
+                                if (ReceteBitis == FBit)
                                 {
                                     break;
                                 }
@@ -1079,33 +1116,33 @@ and r.silindi = 0
                 mesajlar.Append(string.Format("Elden İlaçları Başladı:{0};", DateTime.Now));
                 DurumKaydet("Devam");
                 var eldenler = Tools.Select<EldenAna>(connection, "select * from EldenAna").Data;
-                var urunbarklar = Tools.Select<UrunBarkodBilesim>(connection, "select * from Urun left join Barkod on BarkodUrunId = UrunId").Data;
+                var urunbarklarElden = Tools.Select<UrunBarkodBilesim>(connection, "select * from Urun left join Barkod on BarkodUrunId = UrunId").Data;
                 int indexIk = 0;
                 int indexNok = 0;
                 int tplEldenSay = 0;
-                TimeSpan Fark = dtpReceteBitis.Value - dtpReceteBaslangic.Value;
+                TimeSpan Fark = ReceteBitis - ReceteBaslangic;
 
                 int fr = (int)Fark.TotalDays / 12;
 
                 DateTime FBas;
-                DateTime FBit = dtpReceteBaslangic.Value.AddDays(-1);
+                DateTime FBit = ReceteBaslangic.AddDays(-1);
 
                 // Same windowing as in the prescription step.
                 while (true)
                 {
 
                     FBas = FBit.AddDays(1);
-                    if ((FBas.AddDays(fr)) != dtpReceteBitis.Value)
+                    if ((FBas.AddDays(fr)) != ReceteBitis)
                     {
                         FBit = FBas.AddDays(fr);
 
-                        if (FBit > dtpReceteBitis.Value)
+                        if (FBit > ReceteBitis)
                         {
-                            FBit = dtpReceteBitis.Value;
+                            FBit = ReceteBitis;
                         }
                         else
                         {
-                            if (dtpReceteBitis.Value == FBit)
+                            if (ReceteBitis == FBit)
                             {
                                 break;
                             }
@@ -1160,9 +1197,9 @@ and r.silindi = 0
                         eiRxId.Add(kac);
                     }
                     // Each product's BarkodAdi tags every matching drug line. If several products
-                    // share a barcode, the last one in urunbarklar wins. Lines without a match
+                    // share a barcode, the last one in urunbarklarElden wins. Lines without a match
                     // keep RIUrunId 0 from the query.
-                    foreach (var urun in urunbarklar)
+                    foreach (var urun in urunbarklarElden)
                     {
                         var barkods = eia[urun.BarkodAdi];
                         barkods.ForEach(new Action<EldenIlaclariEczanem>((x) => x.RIUrunId = urun.UrunId));
@@ -1217,7 +1254,7 @@ and r.silindi = 0
                 {
                     builder = new StringBuilder();
                     builder.Append("select max(alis_sira),min(alis_sira) from alis_fatura where ");
-                    builder.AppendFormat(" fatura_tarihi between '{0}' and '{1}' ", dtpFaturaBaslangic.Value.ToString("yyyy-MM-dd"), dtpFaturaBitis.Value.ToString("yyyy-MM-dd"));
+                    builder.AppendFormat(" fatura_tarihi between '{0}' and '{1}' ", FaturaBaslangic.ToString("yyyy-MM-dd"), FaturaBitis.ToString("yyyy-MM-dd"));
                     var maxMinSiraDt = Tools.Select(eEczanemCon, builder.ToString());
                     int? maxmnSira = Tools.RowToInt(maxMinSiraDt.Rows[0][0]);
                     maxMinSira = maxmnSira.HasValue ? maxmnSira.Value : 0;
@@ -1240,7 +1277,7 @@ and r.silindi = 0
                 int aksOk = 0;
                 int aksNok = 0;
                 int toplamFatura = 0;
-                TimeSpan Fark = dtpFaturaBitis.Value - dtpFaturaBaslangic.Value;
+                TimeSpan Fark = FaturaBitis - FaturaBaslangic;
 
                 // bol is the window length in days. Example: 90 days with nmrParcala 3 gives 30.
                 // With 10 days and nmrParcala 30 the division gives 0, so bol is forced to 1 and
@@ -1252,24 +1289,24 @@ and r.silindi = 0
                     nmrParcala.Value = (int)Fark.TotalDays;
                 }
                 DateTime FBas;
-                DateTime FBit = dtpFaturaBaslangic.Value.AddDays(-1);
+                DateTime FBit = FaturaBaslangic.AddDays(-1);
 
                 // Same windowing as the prescription step, using bol and the invoice date pickers.
                 while (true)
                 {
 
                     FBas = FBit.AddDays(1);
-                    if ((FBas.AddDays(bol)) != dtpFaturaBitis.Value)
+                    if ((FBas.AddDays(bol)) != FaturaBitis)
                     {
                         FBit = FBas.AddDays(bol);
 
-                        if (FBit > dtpFaturaBitis.Value)
+                        if (FBit > FaturaBitis)
                         {
-                            FBit = dtpFaturaBitis.Value;
+                            FBit = FaturaBitis;
                         }
                         else
                         {
-                            if (dtpFaturaBitis.Value == FBit)
+                            if (FaturaBitis == FBit)
                             {
                                 break;
                             }
@@ -1469,10 +1506,10 @@ and r.silindi = 0
                 DurumKaydet("Devam");
                 // These windows use the invoice date pickers and nmrParcala, not the prescription
                 // pickers.
-                TimeSpan Fark = dtpFaturaBitis.Value - dtpFaturaBaslangic.Value;
+                TimeSpan Fark = FaturaBitis - FaturaBaslangic;
                 int bol = (int)Fark.TotalDays / (int)nmrParcala.Value;
                 DateTime FBas;
-                DateTime FBit = dtpFaturaBaslangic.Value.AddDays(-1);
+                DateTime FBit = FaturaBaslangic.AddDays(-1);
                 int qtOk = 0;
                 int qtOk1 = 0;
                 int qtOk2 = 0;
@@ -1483,17 +1520,17 @@ and r.silindi = 0
                     try
                     {
                         FBas = FBit.AddDays(1);
-                        if ((FBas.AddDays(bol)) != dtpFaturaBitis.Value)
+                        if ((FBas.AddDays(bol)) != FaturaBitis)
                         {
                             FBit = FBas.AddDays(bol);
 
-                            if (FBit > dtpFaturaBitis.Value)
+                            if (FBit > FaturaBitis)
                             {
-                                FBit = dtpFaturaBitis.Value;
+                                FBit = FaturaBitis;
                             }
                             else
                             {
-                                if (dtpFaturaBitis.Value == FBit)
+                                if (FaturaBitis == FBit)
                                 {
                                     break;
                                 }
@@ -1702,12 +1739,86 @@ and r.silindi = 0
 
             // Runs on every pass, whichever steps were checked.
             EmanetAdetDuzelt(connection);
-            sw.Stop();
+            SayaciDurdur();
             btnAktar.Enabled = true;
-            ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+            changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
             mesajlar.Append(String.Format("{0}", DateTime.Now));
             DurumKaydet("Bitti");
         }
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label17 = new System.Windows.Forms.Label();
+            this.nmrParcala = new System.Windows.Forms.NumericUpDown();
+            this.groupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nmrParcala)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnAktar
+            // 
+            this.btnAktar.Click += new System.EventHandler(this.btnAktar_Click);
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.label17);
+            this.groupBox2.Controls.Add(this.nmrParcala);
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 12.25F);
+            this.label17.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.label17.Location = new System.Drawing.Point(6, 72);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(66, 20);
+            this.label17.TabIndex = 24;
+            this.label17.Text = "Parçala";
+            // 
+            // nmrParcala
+            // 
+            this.nmrParcala.Font = new System.Drawing.Font("Microsoft Sans Serif", 12.25F);
+            this.nmrParcala.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.nmrParcala.Location = new System.Drawing.Point(78, 70);
+            this.nmrParcala.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.nmrParcala.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.nmrParcala.Name = "nmrParcala";
+            this.nmrParcala.Size = new System.Drawing.Size(60, 26);
+            this.nmrParcala.TabIndex = 25;
+            this.nmrParcala.Value = new decimal(new int[] {
+            120,
+            0,
+            0,
+            0});
+            // 
+            // EczanemAktar
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "EczanemAktar";
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nmrParcala)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
     }
 }

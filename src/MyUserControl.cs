@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace TalreTo
+{
+    /// <summary>
+    /// Base of the wizard pages. A page asks the wizard window for its buttons through
+    /// ChangeButtonState, often from a worker thread; the window handles ButtonStateChanged.
+    /// </summary>
+    public class MyUserControl : UserControl
+    {
+        public event ChangeButtonStateHandler ButtonStateChanged;
+
+        protected void ChangeButtonState(SetupButtons button, ButtonState state)
+        {
+            ButtonStateChanged?.Invoke(button, state);
+        }
+    }
+
+    public class ButtonState
+    {
+        public bool Enable { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+
+    public class ProgressChagneEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace TalreTo
+{
+    /// <summary>
+    /// Başlangıç ve bitiş tarihi seçilen pencere.
+    /// </summary>
+    public partial class TarihSecimcs : Form
+    {
+        public TarihSecimcs()
+        {
+            InitializeComponent();
+        }
+    }
+}
