@@ -45,8 +45,8 @@ namespace TalreTo
 
         public void Calistir()
         {
-            // Publishes the terminal list, which matches the default selection.
-            SelectionChanged(clientList);
+            // Publishes the list of the checked option; the terminal one is checked by default.
+            SelectionChanged(rdbAnaMakine.Checked ? serverList : rdbData.Checked ? aktarimList : clientList);
         }
 
         public event SetupTypeSelectionChangedEventHandler SelectionChanged;
