@@ -1,4 +1,5 @@
 using TalreTo.SetupPages;
+using TalreTo.SetupPages.AktarimPage;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
@@ -62,6 +63,9 @@ namespace TalreTo
             
             SqlConnection conB = new SqlConnection(txtSelravik.Text);
             SqlConnection conT = new SqlConnection(txtTebeos.Text);
+            // The Tebeos transfer's held-item step, on this thread, its counts in this tab's labels.
+            TebeosAktar tebeos = new TebeosAktar();
+            tebeos.EmanetleriAl(conT, conB, tebeos.UrunBarkodIndeksi(conB), new AList<Musteri, int>("MusteriMerkezId"), lblTBSayi, lblTBToplam);
         }
 
         private TabPage tabPage4;

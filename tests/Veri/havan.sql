@@ -22,6 +22,7 @@ INSERT INTO CariKart VALUES
 (12, 'HEDEF ALLİANCE', '8680001000028', 'hdf3344', 'h3def', '3344', NULL, 'Ümraniye', '0216 500 00 00', NULL, 'Selin Er', NULL, 'Ümraniye', '4650098765', 2),
 (21, 'GÜNEŞ ECZANESİ', '8680009876543', NULL, NULL, NULL, 'gunes@eczane.example', 'Söğütlüçeşme Cad. 8', '0216 333 44 55', NULL, 'Zeynep Arslan', NULL, 'Kadıköy', '1112223334', 3),
 (22, 'ŞİFA ECZANESİ', '8680009876550', NULL, NULL, NULL, NULL, 'Bahariye Cad. 21', '0216 222 11 00', NULL, 'Ali Rıza Çelik', NULL, 'Kadıköy', '5556667778', 3),
+(13, 'SELÇUK ECZA DEPOSU (YENİ KART)', '8680001000011', 'camlica02', 'y3ni2026', '120045', NULL, 'Ümraniye', NULL, NULL, 'Murat Koç', NULL, 'Erenköy', '7430012345', 2),
 (31, 'ŞAHİN MEDİKAL', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1);
 INSERT INTO vwVeresiyeListesiBakiye VALUES
 (1, 'AHMET YILMAZ', 180.00, 60.00),

@@ -110,7 +110,7 @@ when len(telefon_1)>0 then ltrim(rtrim(telefon_1))
 when len(telefon_2)>0 then ltrim(rtrim(telefon_2))
 end as EczanemTelIs,
 ltrim(rtrim(cep_tel)) as EczanemTelCep,
-ltrim(rtrim(faks)) as EczanemTelFaks,
+ltrim(rtrim(faks)) as EczanemTelFax,
 ltrim(rtrim(replace(tc_kimlik,' ',''))) as EczanemTCKN,
 ltrim(rtrim(replace(sicil_no,' ',''))) as EczanemOdaSicil,
 vergi_Daire as ECzanemVD,

@@ -557,13 +557,13 @@ order by ParaTutar desc
                             if (chkFiyatlariAl.Checked)
                             {
                                 // When the price is null, UrunFiyatEtiket is assigned to itself,
-                                // leaving it unchanged. N2 formatting can produce a comma as
-                                // decimal separator, which is turned into a dot for SQL. For
-                                // example, 12.5 formatted as "12,50" becomes "12.50".
+                                // leaving it unchanged. F2 formatting (no thousands separator) can
+                                // produce a comma as decimal separator, which is turned into a dot
+                                // for SQL. For example, 1234.5 formatted as "1234,50" becomes "1234.50".
                                 defaultCom.Append(
                                     string.Format("update Urun set UrunStokRaf={0},UrunFiyatEtiket={2} where UrunId=(select top 1 BarkodUrunId from Barkod where BarkodAdi='{1}'); ",
                                     (hareketadet.HasValue ? hareketadet.Value : 0),
-                                    barkod.Replace("'", "''"), satisfiyati.HasValue ? satisfiyati.Value.ToString("N2").Replace(',', '.') : "UrunFiyatEtiket")
+                                    barkod.Replace("'", "''"), satisfiyati.HasValue ? satisfiyati.Value.ToString("F2").Replace(',', '.') : "UrunFiyatEtiket")
                                     );
                             }
                             else
@@ -621,7 +621,7 @@ order by ParaTutar desc
 
                 // When no patients were copied in this run, the mapping is loaded from patients
                 // already in this system that carry a MusteriMerkezId, for example from an earlier
-                // run.
+                // run. Patients copied in this run are used as they are; only a null list is reported.
                 if (musteris != null && musteris.Count == 0)
                 {
                     lblToplam.Text = "Hastalar İndexleniyor";
@@ -648,7 +648,7 @@ order by ParaTutar desc
                         }
                     }
                 }
-                else
+                else if (musteris == null)
                 {
                     MessageBox.Show((musteris == null ? "Müşteriler Null olmamalıdır" : "Müşteri Listesi Boş"));
                 }

@@ -72,12 +72,13 @@ namespace TalreTo.SetupPages.AktarimPage
             if (chkKendimiAl.Checked)
             {
                 // The word 'ECZANESİ' is removed from the pharmacy name. The owner's surname is
-                // the text after the last space in the full name. Only the first row of the eczane
+                // the text after the last space in the full name, the first name the text before
+                // it (SUBSTRING counts from 1). Only the first row of the eczane
                 // and GenelAyarlar cross join is used.
                 string sorgu = $@"
 select
 RTRIM(replace(EczaneAdi,'ECZANESİ','')) as EczanemAdi,
-SUBSTRING(EczaneSahibiAdSoyad,0,len(EczaneSahibiAdSoyad)-CHARINDEX(' ',reverse(EczaneSahibiAdSoyad))) as EczanemEczaciAdi,
+SUBSTRING(EczaneSahibiAdSoyad,1,len(EczaneSahibiAdSoyad)-CHARINDEX(' ',reverse(EczaneSahibiAdSoyad))) as EczanemEczaciAdi,
 REVERSE(SUBSTRING(REVERSE(EczaneSahibiAdSoyad),0,CHARINDEX(' ',REVERSE(EczaneSahibiAdSoyad)))) as  EczanemEczaciSoyadi,
 eczane.ItsEczaciGlnKodu as EczanemGLN,
 ItsECzaciSifre as EczanemITSSifre,
@@ -270,7 +271,7 @@ DepoEczaneKullaniciAdi as DepoKullaniciKodu,
 DepoEczaneKullaniciSifre as DepoSifre,
 EczaneKodu as DepoEczaneKodu,
 EPosta as DepoEmail,
-adres as DepoAdres,
+adres as DepoAdresi,
 Tel as DepoTelSantral,
 Ilgili as DepoYetkili,
 Web as DepoWeb,
@@ -284,15 +285,15 @@ from CariKart where IdCariTipi = 2";
                 foreach (Depo item in depolar)
                 {
                     // A GLN longer than 5 characters is first looked up in the target. If it
-                    // exists and the row has an address, a user code and a password, an update
-                    // runs instead of an insert and is counted as a success.
+                    // exists and the row has an address, a user code and a password, the wholesaler
+                    // with that GLN is updated instead of inserted and counted as a success.
                     if (!string.IsNullOrEmpty(item.DepoGLN) && item.DepoGLN.Length > 5)
                     {
 
                         var sr = Tools.Select(conVerilen, $"select * from Depo where DepoGLN ='{SqlMetni(item.DepoGLN)}'");
                         if (sr.Rows.Count > 0 && !string.IsNullOrEmpty(item.DepoGLN) && !string.IsNullOrEmpty(item.DepoAdresi) && !string.IsNullOrEmpty(item.DepoKullaniciKodu) && !string.IsNullOrEmpty(item.DepoSifre))
                         {
-                            var updResult = Tools.Execute(conVerilen, $"update Depo set DepoAdresi += ' x{SqlMetni(item.DepoGLN)}x' ,DepoKullaniciKodu='{SqlMetni(item.DepoKullaniciKodu)}',DepoSifre='{SqlMetni(item.DepoSifre)}'  where DepoGLN='{SqlMetni(item.DepoAdresi)}'");
+                            var updResult = Tools.Execute(conVerilen, $"update Depo set DepoAdresi += ' x{SqlMetni(item.DepoGLN)}x' ,DepoKullaniciKodu='{SqlMetni(item.DepoKullaniciKodu)}',DepoSifre='{SqlMetni(item.DepoSifre)}'  where DepoGLN='{SqlMetni(item.DepoGLN)}'");
                             basarili++;
                             continue;
                         }
@@ -714,6 +715,11 @@ where UrunStokRaf is not null
                 mesajlar.Append($"Emanetler Alındı:({basarili}/{hatali}){DateTime.Now};");
                 DurumKaydet("Devam");
             }
+            // As in the other transfers: the deposit counts, then the clock stops and the buttons come back.
+            EmanetAdetDuzelt(conVerilen);
+            SayaciDurdur();
+            btnAktar.Enabled = true;
+            changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
         }
     }
 }

@@ -71,20 +71,7 @@ namespace TalreTo.SetupPages.AktarimPage
                 VeritabanıSıfırla(yazilacakConnection);
                 chkVeritabaniSifirlansin.ForeColor = Color.Green;
             }
-            // This is a product/barcode index of the target, keyed by BarkodAdi. It is read after
-            // the optional reset, so it reflects whatever the target holds at this point. The
-            // stock and held-item steps resolve product ids through it.
-            AList<UrunBarkodBilesim, string> tumUrunBarkodlari = new AList<UrunBarkodBilesim, string>("BarkodAdi");
-            // The left join keeps products that have no barcode row.
-            string selectUrun = @"select * from Urun left join Barkod on BarkodUrunId = UrunId";
-            Result<List<UrunBarkodBilesim>> sonucUrunBarkodlari = Tools.Select<UrunBarkodBilesim>(yazilacakConnection, selectUrun);
-            if (sonucUrunBarkodlari.State == ResultState.Success && sonucUrunBarkodlari.Data != null)
-            {
-                foreach (var urunBarkodBilesim in sonucUrunBarkodlari.Data)
-                {
-                    tumUrunBarkodlari.Add(urunBarkodBilesim);
-                }
-            }
+            AList<UrunBarkodBilesim, string> tumUrunBarkodlari = UrunBarkodIndeksi(yazilacakConnection);
 
 
             if (chkKendimiAl.Checked)
@@ -474,6 +461,48 @@ SELECT
             }
 
 
+            EmanetleriAl(AlinanConnection, yazilacakConnection, tumUrunBarkodlari, tumMusteriler, lblSayi, lblToplam);
+
+            // Runs on every transfer, whichever steps were checked, before the buttons are
+            // re-enabled.
+            EmanetAdetDuzelt(yazilacakConnection);
+            lblSayi.Text = "";
+            lblToplam.Text = "";
+            SayaciDurdur();
+            btnAktar.Enabled = true;
+            changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+            // Recorded last, after buttons are restored, so "Tamamlandı" marks the whole run as
+            // finished.
+            DurumKaydet($"Tamamlandı");
+        }
+        /// <summary>
+        /// Product/barcode index of the target as it is now. Also used by ToolsForm's "Emanetleri Yeniden Al".
+        /// </summary>
+        public AList<UrunBarkodBilesim, string> UrunBarkodIndeksi(SqlConnection yazilacakConnection)
+        {
+            // This is a product/barcode index of the target, keyed by BarkodAdi. It is read after
+            // the optional reset, so it reflects whatever the target holds at this point. The
+            // stock and held-item steps resolve product ids through it.
+            AList<UrunBarkodBilesim, string> tumUrunBarkodlari = new AList<UrunBarkodBilesim, string>("BarkodAdi");
+            // The left join keeps products that have no barcode row.
+            string selectUrun = @"select * from Urun left join Barkod on BarkodUrunId = UrunId";
+            Result<List<UrunBarkodBilesim>> sonucUrunBarkodlari = Tools.Select<UrunBarkodBilesim>(yazilacakConnection, selectUrun);
+            if (sonucUrunBarkodlari.State == ResultState.Success && sonucUrunBarkodlari.Data != null)
+            {
+                foreach (var urunBarkodBilesim in sonucUrunBarkodlari.Data)
+                {
+                    tumUrunBarkodlari.Add(urunBarkodBilesim);
+                }
+            }
+            return tumUrunBarkodlari;
+        }
+        /// <summary>
+        /// The held-item step, run while chkEmanetleriAl is checked (as it is on a new TebeosAktar); ToolsForm's
+        /// "Emanetleri Yeniden Al" runs it with its own labels for the counts. tumMusteriler must not be
+        /// null; an empty one is filled from the target's customers.
+        /// </summary>
+        public void EmanetleriAl(SqlConnection AlinanConnection, SqlConnection yazilacakConnection, AList<UrunBarkodBilesim, string> tumUrunBarkodlari, AList<Musteri, int> tumMusteriler, Label lblSayi, Label lblToplam)
+        {
             if (chkEmanetleriAl.Checked)
             {
                 try
@@ -559,8 +588,10 @@ SELECT
                                     kareKod = Yardimcilar.KarekodCozumle(karekod);
                                     var sonuc = Tools.Select<Karekod>(yazilacakConnection, $"select * from KAREKOD where GTIN='{SqlKacis(kareKod.GTIN)}' AND SN='{SqlKacis(kareKod.SN)}' AND XD='{SqlKacis(kareKod.XD)}' and BN='{SqlKacis(kareKod.BN)}'");
 
-                                    // Status 7 marks the pack as held for a patient.
+                                    // Status 7 marks the pack as held for a patient; a new row
+                                    // gets the product of its barcode.
                                     kareKod.KKDurum = 7;
+                                    kareKod.KKUrunId = urunBarkod?.UrunId;
                                     // If the pack was already copied by the stock step, the
                                     // existing row is reused and its status is switched to 7
                                     // instead of inserting a duplicate.
@@ -693,18 +724,6 @@ SELECT
                     MessageBox.Show("Emanetler Alınırken Hata Oluştu.\n" + exptn.Message);
                 }
             }
-
-            // Runs on every transfer, whichever steps were checked, before the buttons are
-            // re-enabled.
-            EmanetAdetDuzelt(yazilacakConnection);
-            lblSayi.Text = "";
-            lblToplam.Text = "";
-            SayaciDurdur();
-            btnAktar.Enabled = true;
-            changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
-            // Recorded last, after buttons are restored, so "Tamamlandı" marks the whole run as
-            // finished.
-            DurumKaydet($"Tamamlandı");
         }
         protected override void Dispose(bool disposing)
         {
