@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TalreTo
 {
     /// <summary>
-    /// Başlangıç sayfası: eczane bilgileri SetupVariables.KurulumData ve Tools.Eczanem'e yazılır.
+    /// Start page: the pharmacy details are written to SetupVariables.KurulumData and Tools.Eczanem.
     /// </summary>
     public partial class Baslangic : MyUserControl, ISetupPage
     {
@@ -14,7 +14,7 @@ namespace TalreTo
         }
 
         /// <summary>
-        /// Her sayfa listesinin kendi Baslangic'i vardır; daha önce girilen bilgiler geri yüklenir.
+        /// Each page list has its own Baslangic; details entered earlier are restored.
         /// </summary>
         public void Calistir()
         {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace TalreTo
 {
     /// <summary>
-    /// Bağlantı cümlesini düzenleyen pencere. Sunucu, veritabanı ve kimlik dışındaki anahtarlar korunur.
+    /// Dialog that edits a connection string. Keys other than server, database and credentials are kept.
     /// </summary>
     public partial class ConnectionForm : Form
     {
@@ -37,7 +37,7 @@ namespace TalreTo
             }
             set
             {
-                // Eski varsayılan cümlelerin sonundaki satır sonları atılır.
+                // Trailing line breaks of the old default strings are dropped.
                 builder = new SqlConnectionStringBuilder((value ?? "").Trim());
                 txtSunucu.Text = builder.DataSource;
                 txtVeritabani.Text = builder.InitialCatalog;

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace TalreTo
 {
     /// <summary>
-    /// Sihirbaz penceresi. Sayfaları SetupTypeSelect'in yayınladığı listeden sırayla gösterir.
-    /// F12 yönetici araçlarını (ToolsForm) açar.
+    /// The wizard window. Shows the pages in order from the list SetupTypeSelect publishes.
+    /// F12 opens the admin tools (ToolsForm).
     /// </summary>
     public partial class Form1 : Form
     {
@@ -14,7 +14,7 @@ namespace TalreTo
         private int index;
 
         /// <summary>
-        /// İşlem kayıtlarının "Zaman" sütununda gösterilen saat.
+        /// The time shown in the "Zaman" column of the process log.
         /// </summary>
         public static string Time
         {
@@ -25,7 +25,7 @@ namespace TalreTo
         {
             InitializeComponent();
             SetupTypeSelect setupTypeSelect = new SetupTypeSelect();
-            // Calistir listeyi null kontrolü yapmadan yayınlar, bu yüzden önce abone olunur.
+            // Calistir publishes the list without a null check, so subscribe first.
             setupTypeSelect.SelectionChanged += SayfaListesiDegisti;
             setupTypeSelect.Calistir();
             SayfaGoster(0);
@@ -54,8 +54,8 @@ namespace TalreTo
             pnlSayfa.Controls.Add(sayfalar[index]);
             btnGeri.Enabled = index > 0;
             btnIleri.Text = index == sayfalar.Count - 1 ? "Bitir" : "İleri >";
-            // SetupTypeSelect yönetici değişikliğini Load'undan sonra dinler; yönetici girişi
-            // daha önce yapıldıysa yeniden bildirilir.
+            // SetupTypeSelect listens for the admin change only after its Load; if the admin logged in
+            // earlier, it is announced again.
             if (SetupVariables.Yonetici)
             {
                 SetupVariables.Yonetici = true;
@@ -64,7 +64,7 @@ namespace TalreTo
         }
 
         /// <summary>
-        /// Sayfalar bunu iş parçacıklarından da çağırır; düğmeler arayüz iş parçacığında değiştirilir.
+        /// Pages call this from worker threads too; the buttons are changed on the UI thread.
         /// </summary>
         private void ButonDurumuDegisti(SetupButtons button, ButtonState state)
         {
@@ -88,7 +88,7 @@ namespace TalreTo
             {
                 return;
             }
-            // Next sırasında liste değişmiş olabilir; güncel liste okunur.
+            // The list may have changed during Next; read the current one.
             if (index >= sayfalar.Count - 1)
             {
                 Close();

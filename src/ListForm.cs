@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TalreTo
 {
     /// <summary>
-    /// Eklenemeyen kayıtları listeleyen pencere.
+    /// Dialog that lists the records that could not be added.
     /// </summary>
     public partial class ListForm : Form
     {
@@ -14,8 +14,8 @@ namespace TalreTo
         }
 
         /// <summary>
-        /// Show aktarım iş parçacığından çağrılır. Pencere orada açılırsa mesaj döngüsü olmadığı için
-        /// kaybolur; bu yüzden açılış ana pencerenin iş parçacığına aktarılır.
+        /// Show is called from the transfer thread. A window opened there has no message loop and
+        /// disappears, so opening is moved to the main window's thread.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {

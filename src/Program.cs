@@ -6,7 +6,7 @@ namespace TalreTo
     static class Program
     {
         /// <summary>
-        /// Kurulum sihirbazının giriş noktası.
+        /// Entry point of the setup wizard.
         /// </summary>
         [STAThread]
         static void Main()

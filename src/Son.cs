@@ -1,7 +1,7 @@
 namespace TalreTo
 {
     /// <summary>
-    /// Bitiş sayfası. Sihirbaz bu sayfada İleri'ye (Bitir) basılınca kapanır.
+    /// End page. The wizard closes when Next (Bitir) is pressed on this page.
     /// </summary>
     public partial class Son : MyUserControl, ISetupPage
     {

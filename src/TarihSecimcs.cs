@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace TalreTo
 {
     /// <summary>
-    /// Başlangıç ve bitiş tarihi seçilen pencere.
+    /// Dialog for picking a start and an end date.
     /// </summary>
     public partial class TarihSecimcs : Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TalreTo.SetupPages
 {
     /// <summary>
-    /// Terminal kurulum sayfası: terminalin bağlanacağı ana makinenin adı SetupVariables.MainPcName'e yazılır.
+    /// Terminal setup page: the name of the main machine the terminal connects to is written to SetupVariables.MainPcName.
     /// </summary>
     public partial class ClientConfiguration : MyUserControl, ISetupPage
     {
