@@ -6,10 +6,14 @@ set -e
 root="$(cd "$(dirname "$0")" && pwd)"
 out="$root/out"
 run="$root/run"
+mkdir -p "$out"
 for p in src/TalreTo.csproj stubs/SqlServer/SqlServer.csproj stubs/SetupServer/SetupServer.csproj; do
-    dotnet build "$root/$p" -c Release --artifacts-path "$out" -v q --nologo -clp:NoSummary
+    dotnet build "$root/$p" -c Release --artifacts-path "$out" -v q -nologo > "$out/build.log" 2>&1 \
+        || { cat "$out/build.log"; exit 1; }
 done
 mkdir -p "$run/sql" "$run/tmp"
+# On Windows C:\SelravikEczane and C:\SelravikEczane\ are one folder; here they are two names, and the code asks for the first.
+mkdir -p "$run/C:\SelravikEczane"
 export PATH="$root/stubs/bin:$PATH" MONO_REGISTRY_PATH="$run/registry" TMPDIR="$run/tmp/" \
     XDG_DESKTOP_DIR="$run/Desktop" NETSH_RULES="$run/netsh-rules.txt"
 "$root/stubs/registry.sh"

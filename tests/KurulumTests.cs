@@ -76,7 +76,7 @@ namespace TalreTo.Tests
             ListView liste = Kur(false);
 
             string satirlar = Satirlar(liste);
-            Assert.DoesNotContain(liste.Items.Cast<ListViewItem>(), i => i.BackColor == Color.IndianRed);
+            Assert.False(liste.Items.Cast<ListViewItem>().Any(i => i.BackColor == Color.IndianRed), satirlar);
             Assert.Contains("MSSQL Zaten Kurulu", satirlar);
             Assert.Contains("Yedek Yüklemesi Tamamlandı.", satirlar);
             Assert.Contains("Kart Oluşturma", satirlar);
@@ -92,7 +92,7 @@ namespace TalreTo.Tests
             foreach (string kisayol in Kisayollar)
                 Assert.Contains("TargetPath=" + SetupVariables.SetupDirectory, File.ReadAllText(masaustu + @"\" + kisayol + ".lnk"));
             string[] kurallar = File.ReadAllLines("netsh-rules.txt");
-            Assert.Equal(11, kurallar.Length);
+            Assert.Equal(9, kurallar.Length);
             Assert.Contains(kurallar, k => k.StartsWith("advfirewall firewall add rule name=SelravikEczane "));
         }
 

@@ -39,6 +39,12 @@ namespace TalreTo.SetupPages
 
         private void AddEvent(string asama, string islem, string durum, Color renk)
         {
+            // The install thread logs too; the list is changed on the window's thread.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => AddEvent(asama, islem, durum, renk)));
+                return;
+            }
             ListViewItem lis = new ListViewItem();
             lis.Text = Form1.Time;
             lis.SubItems.Add(asama);

@@ -3,7 +3,8 @@
 //   GET  .../<name>.zip                      a zip made on request of the folder files/<name>/ beside this file;
 //                                            Selravik_bak.zip holds selravik.bak = src/Veritabani/eczane.sql
 //   GET  .../destek/temizliktekalacaktablolar the tables a database reset keeps, as a comma list
-//   POST .../destek/EczaneArama              eczaneAdi, sehir, ilce (Hash is ignored): the matches in eczaneler.csv
+//   POST .../destek/EczaneArama              eczaneAdi (a name or GLN), sehir, ilce (Hash is ignored): the matches in
+//                                            eczaneler.csv
 //   GET  .../destek/ip                       the caller's address
 // Run: dotnet SetupServer.dll <port> <repoRoot>
 using System;
@@ -147,7 +148,7 @@ namespace SetupServer
                 if (satir.StartsWith("#") || satir.Trim().Length == 0)
                     continue;
                 string[] d = satir.Split(';');
-                if (Icerir(d[1], alanlar, "eczaneAdi") && Icerir(d[3], alanlar, "sehir") && Icerir(d[2], alanlar, "ilce"))
+                if ((Icerir(d[1], alanlar, "eczaneAdi") || Icerir(d[0], alanlar, "eczaneAdi")) && Icerir(d[3], alanlar, "sehir") && Icerir(d[2], alanlar, "ilce"))
                     kokEleman.Add(new XElement("Eczane", Kolonlar.Select((k, i) => new XAttribute(k, d[i]))));
             }
             return kokEleman.ToString(SaveOptions.DisableFormatting);
