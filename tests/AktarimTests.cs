@@ -130,6 +130,7 @@ namespace TalreTo.Tests
             Assert.Equal(2, Say("Depo"));
             Assert.Equal(2, Say("Eczaneler"));
             Assert.Equal(1, Say("ParaYazma", "ParaTutar = 150"));
+            Assert.Equal(1, Say("ParaYazma", "ParaTutar = 150 and ParaAciklama = N'AHMET YILMAZ DİĞER PROGRAMDAN GEÇEN'"));
             Assert.Equal(2, Say("Doktor"));
             Assert.Equal(3, Say("Urun", "UrunStokRaf > 0"));
             Assert.Equal(2, Say("Emanet", "EmanetUrunId > 0 and EmanetKKId > 0"));

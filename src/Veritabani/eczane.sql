@@ -53,7 +53,7 @@ CREATE TABLE Musteri (
     MusteriLakap nvarchar(50) NULL,
     MusteriGrupId int NULL,
     MusteriEmanetKitle bit NULL,
-    MusteriAdiSoyadi nvarchar(250) NULL
+    MusteriAdiSoyadi AS (MusteriAdi + ' ' + MusteriSoyadi)
 );
 CREATE TABLE Depo (
     DepoId int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -437,7 +437,12 @@ static class Engine
     static string ColDef(Tr tr, List<Node> d, out bool ident, out bool pk)
     {
         ident = pk = false;
-        if (d.Count < 2 || d[0].T == null || d[1].Is("AS")) throw new SqlErr(102, "Incorrect syntax in a column definition (computed columns are not supported by the stand-in).");
+        if (d.Count < 2 || d[0].T == null) throw new SqlErr(102, "Incorrect syntax in a column definition.");
+        if (d[1].Is("AS"))   // computed column: a generated column of SQLite, typed nvarchar
+        {
+            if (d.Count < 3 || !d[2].Group) throw new SqlErr(102, "Incorrect syntax near 'AS'.");
+            return Sql.Q(d[0].T.S) + " nvarchar COLLATE CI GENERATED ALWAYS AS (" + tr.Seq(d[2].Kids) + ") VIRTUAL";
+        }
         string name = d[0].T.S, type = Sql.TypeText(d, 1), def = null, coll = null;
         bool notNull = false, uniq = false;
         int j = d.Count > 2 && d[2].Group ? 3 : 2;
