@@ -190,5 +190,79 @@ namespace TalreTo.Tests
                 SetupVariables.Yonetici = false;
             }
         }
+
+        [Fact]
+        public void Sihirbaz_AktarimListesiSonSayfadaBitirIleKapanir()
+        {
+            SetupVariables.Yonetici = true;
+            try
+            {
+                Form1 form = new Form1();
+                form.Show();
+                Button ileri = Bul<Button>(form, "btnIleri");
+                Bul<TextBox>(Sayfa(form), "txtEczaneAdi").Text = "Hayat Eczanesi";
+                Bul<TextBox>(Sayfa(form), "txtEczaciAdi").Text = "Mehmet Demir";
+                ileri.PerformClick();
+                Bul<RadioButton>(Sayfa(form), "rdbData").Checked = true;
+                ileri.PerformClick();
+                Assert.IsType<Aktarim>(Sayfa(form));
+                ileri.PerformClick();
+                Assert.IsType<Son>(Sayfa(form));
+                Assert.Equal("Bitir", ileri.Text);
+
+                ileri.PerformClick();
+                Assert.True(form.IsDisposed);
+            }
+            finally
+            {
+                SetupVariables.Yonetici = false;
+            }
+        }
+
+        [Fact]
+        public void TarihSecimi_YalnizYoneticiCtrlIleAcilirVeReceteAraliginiAlir()
+        {
+            List<string> acilanlar = new List<string>();
+            MethodInfo tusBasildi = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo fareBasildi = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (Form1 form = new Form1())
+            using (TalreTo.SetupPages.AktarimPage.TebeosAktar kontrol = new TalreTo.SetupPages.AktarimPage.TebeosAktar())
+            using (System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer() { Interval = 50 })
+            {
+                // Answers the date dialog while it is shown modally.
+                zamanlayici.Tick += (s, e) =>
+                {
+                    foreach (TarihSecimcs pencere in Application.OpenForms.OfType<TarihSecimcs>().ToArray())
+                    {
+                        acilanlar.Add(pencere.Text);
+                        pencere.Baslangic.Value = new DateTime(2026, 10, 1);
+                        pencere.Bitis.Value = new DateTime(2026, 12, 1);
+                        pencere.DialogResult = DialogResult.OK;
+                    }
+                };
+                zamanlayici.Start();
+                form.Show();
+                CheckBox recete = Bul<CheckBox>(kontrol, "chkReceteleriAl");
+                MouseEventArgs tik = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                tusBasildi.Invoke(form, new object[] { new KeyEventArgs(Keys.ControlKey | Keys.Control) });
+
+                SetupVariables.Yonetici = false;
+                fareBasildi.Invoke(recete, new object[] { tik });
+                Assert.Empty(acilanlar);
+
+                SetupVariables.Yonetici = true;
+                try
+                {
+                    fareBasildi.Invoke(recete, new object[] { tik });
+                }
+                finally
+                {
+                    SetupVariables.Yonetici = false;
+                }
+                Assert.Equal(new[] { "Reçete Aktarım Tarih Seç" }, acilanlar);
+                Assert.Equal(new DateTime(2026, 10, 1), kontrol.ReceteBaslangic.Date);
+                Assert.Equal(new DateTime(2026, 12, 1), kontrol.ReceteBitis.Date);
+            }
+        }
     }
 }
