@@ -143,8 +143,8 @@ namespace TalreTo.Tests
         {
             using (ConnectionForm form = new ConnectionForm())
             {
-                form.ConnectionString = "Server=.\\BOTANIKSQL;Database=Tebeos;Integrated Security=true;Min Pool Size = 0;Max Pool Size=200\r\n\r\n";
-                Assert.Equal(".\\BOTANIKSQL", Bul<TextBox>(form, "txtSunucu").Text);
+                form.ConnectionString = "Server=.\\SELRAVIKSQL;Database=Tebeos;Integrated Security=true;Min Pool Size = 0;Max Pool Size=200\r\n\r\n";
+                Assert.Equal(".\\SELRAVIKSQL", Bul<TextBox>(form, "txtSunucu").Text);
                 Bul<TextBox>(form, "txtSunucu").Text = "127.0.0.1";
                 Bul<CheckBox>(form, "chkWindows").Checked = false;
                 Bul<TextBox>(form, "txtKullanici").Text = "sa";

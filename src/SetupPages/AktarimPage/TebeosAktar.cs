@@ -602,7 +602,7 @@ SELECT
                                         var sonucStokUp = Tools.Execute(yazilacakConnection, $"UPDATE KAREKOD SET KKDurum={kareKod.KKDurum}  WHERE KKID={kareKod.KKId} ");
                                         if (!kareKod.KKUrunId.HasValue)
                                         {
-                                            kareKod.KKUrunId = urunBarkod.UrunId;
+                                            kareKod.KKUrunId = urunBarkod?.UrunId;
                                         }
                                         kareKodExists = true;
                                     }
