@@ -45,11 +45,12 @@ namespace TalreTo.Tests
             return string.Join("\n", liste.Items.Cast<ListViewItem>().Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text)) + " (" + i.BackColor.Name + ")"));
         }
 
-        static object Scalar(string sql)
+        static object Scalar(string sql, params SqlParameter[] parametreler)
         {
             using (SqlConnection con = new SqlConnection(SetupVariables.SQLConnectionString))
             using (SqlCommand cmd = new SqlCommand(sql, con))
             {
+                cmd.Parameters.AddRange(parametreler);
                 con.Open();
                 return cmd.ExecuteScalar();
             }
@@ -83,7 +84,7 @@ namespace TalreTo.Tests
             Assert.Contains("Kurulum Tamamlandı", satirlar);
             string sema = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TALRETO_KOK"), "src", "Veritabani", "eczane.sql"));
             foreach (Match m in Regex.Matches(sema, @"CREATE TABLE \[?(\w+)", RegexOptions.IgnoreCase))
-                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = '" + m.Groups[1].Value + "'")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @ad", new SqlParameter("@ad", m.Groups[1].Value))));
             Assert.Equal("Hayat Eczanesi", Scalar("SELECT EczanemAdi FROM Eczanem WHERE EczanemGLN = '8680000000020'"));
             Assert.Equal("Demir", Scalar("SELECT EczanemEczaciSoyadi FROM Eczanem WHERE EczanemGLN = '8680000000020'"));
             Assert.True(File.Exists(SetupVariables.SetupDirectory + "SelravikEczane.exe.config"));

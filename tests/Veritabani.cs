@@ -18,7 +18,7 @@ namespace TalreTo.Tests
         /// <summary>Drops the database if it is there, creates it and runs each script (a path under the repository root) in it.</summary>
         public static string Olustur(string ad, params string[] betikler)
         {
-            if (Convert.ToInt32(Deger(Baglanti("master"), "select count(*) from sys.databases where name = '" + ad + "'")) > 0)
+            if (Convert.ToInt32(Deger(Baglanti("master"), "select count(*) from sys.databases where name = @ad", new SqlParameter("@ad", ad))) > 0)
                 Calistir(Baglanti("master"), "DROP DATABASE " + ad);
             Calistir(Baglanti("master"), "CREATE DATABASE " + ad);
             foreach (string betik in betikler)
@@ -36,11 +36,12 @@ namespace TalreTo.Tests
             }
         }
 
-        public static object Deger(string baglanti, string sql)
+        public static object Deger(string baglanti, string sql, params SqlParameter[] parametreler)
         {
             using (SqlConnection con = new SqlConnection(baglanti))
             using (SqlCommand cmd = new SqlCommand(sql, con))
             {
+                cmd.Parameters.AddRange(parametreler);
                 con.Open();
                 return cmd.ExecuteScalar();
             }
