@@ -37,6 +37,22 @@ namespace TalreTo.SetupPages
             th.Start();
         }
 
+        /// <summary>
+        /// The install thread changes the window's controls through this: under Mono a write from another
+        /// thread races the window's own painting.
+        /// </summary>
+        private void PencereninIsParcaciginda(Action yaz)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(yaz);
+            }
+            else
+            {
+                yaz();
+            }
+        }
+
         private void AddEvent(string asama, string islem, string durum, Color renk)
         {
             // The install thread logs too; the list is changed on the window's thread.
@@ -110,7 +126,7 @@ namespace TalreTo.SetupPages
                         break;
                 }
                 bool sqlSetup = false;
-                lblTitle.Text = "MSSQL Server Kuruluyor...";
+                PencereninIsParcaciginda(() => lblTitle.Text = "MSSQL Server Kuruluyor...");
                 ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
                 AddEvent("MSSQL Kurulumu", "Kontrol Ediliyor.", "Başladı", Color.LightGreen);
                 if (!CheckSQL())
@@ -244,7 +260,7 @@ namespace TalreTo.SetupPages
                 #endregion
             }
             #region Selravik Eczane İndirme
-            lblTitle.Text = "Selravik Kuruluyor...";
+            PencereninIsParcaciginda(() => lblTitle.Text = "Selravik Kuruluyor...");
             ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
             string zipFile = "";
             zipFile = DownloadFile();
@@ -291,8 +307,7 @@ namespace TalreTo.SetupPages
                 }
 
                 AddEvent("Kurulum", "Kurulum Tamamlandı", "Tamamlandı", Color.Green);
-                progressBar1.Style = ProgressBarStyle.Blocks;
-                progressBar1.Value = 100;
+                PencereninIsParcaciginda(() => { progressBar1.Style = ProgressBarStyle.Blocks; progressBar1.Value = 100; });
                 ChangeButtonState(SetupButtons.PrevButton, new ButtonState() { Enable = false, Visible = false });
                 ChangeButtonState(SetupButtons.CancelButton, new ButtonState() { Enable = true, Visible = true });
                 ChangeButtonState(SetupButtons.NextButton, new ButtonState() { Enable = true, Visible = true });

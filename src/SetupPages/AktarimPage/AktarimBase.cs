@@ -361,5 +361,85 @@ namespace TalreTo.SetupPages.AktarimPage
                 }
             }
         }
+
+        /// <summary>
+        /// The transfers run on their own thread and set the boxes' text and colours, the counters and
+        /// btnAktar from there. Under Mono such a write races the window's thread painting or resizing the
+        /// same control (an AutoSize box grows with its text) and can end the program, so these controls
+        /// make the write on the window's thread and wait for it.
+        /// </summary>
+        static void PencereninIsParcaciginda(Control kontrol, Action yaz)
+        {
+            if (kontrol.InvokeRequired)
+            {
+                kontrol.Invoke(yaz);
+            }
+            else
+            {
+                yaz();
+            }
+        }
+
+        public class AktarimCheckBox : CheckBox
+        {
+            public override string Text
+            {
+                get
+                {
+                    return base.Text;
+                }
+                set
+                {
+                    PencereninIsParcaciginda(this, () => base.Text = value);
+                }
+            }
+
+            public override System.Drawing.Color ForeColor
+            {
+                get
+                {
+                    return base.ForeColor;
+                }
+                set
+                {
+                    PencereninIsParcaciginda(this, () => base.ForeColor = value);
+                }
+            }
+
+            public override System.Drawing.Color BackColor
+            {
+                get
+                {
+                    return base.BackColor;
+                }
+                set
+                {
+                    PencereninIsParcaciginda(this, () => base.BackColor = value);
+                }
+            }
+        }
+
+        public class AktarimLabel : Label
+        {
+            public override string Text
+            {
+                get
+                {
+                    return base.Text;
+                }
+                set
+                {
+                    PencereninIsParcaciginda(this, () => base.Text = value);
+                }
+            }
+        }
+
+        public class AktarimButton : Button
+        {
+            protected override void OnEnabledChanged(EventArgs e)
+            {
+                PencereninIsParcaciginda(this, () => base.OnEnabledChanged(e));
+            }
+        }
     }
 }

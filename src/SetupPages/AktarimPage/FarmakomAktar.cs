@@ -773,7 +773,7 @@ order by ParaTutar desc
         /// </summary>
         private void InitializeComponent()
         {
-            this.chkKKsizStokAl = new System.Windows.Forms.CheckBox();
+            this.chkKKsizStokAl = new TalreTo.SetupPages.AktarimPage.AktarimBase.AktarimCheckBox();
             this.chkFiyatlariAl = new System.Windows.Forms.CheckBox();
             this.groupBox3.SuspendLayout();
             this.groupBox1.SuspendLayout();
