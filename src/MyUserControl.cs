@@ -26,4 +26,23 @@ namespace TalreTo
     public class ProgressChagneEventArgs : EventArgs
     {
     }
+
+    /// <summary>
+    /// The install and transfer threads change the window's controls through this: under Mono a write
+    /// from another thread races the window's own painting and resizing and can end the program.
+    /// </summary>
+    public static class KontrolUzantilari
+    {
+        public static void PencereninIsParcaciginda(this Control kontrol, Action yaz)
+        {
+            if (kontrol.InvokeRequired)
+            {
+                kontrol.Invoke(yaz);
+            }
+            else
+            {
+                yaz();
+            }
+        }
+    }
 }

@@ -127,28 +127,13 @@ namespace TalreTo
         /// </summary>
         public static int Execute(SqlConnection con, string sql)
         {
-            bool ac = con.State != ConnectionState.Open;
             try
             {
-                if (ac)
-                {
-                    con.Open();
-                }
-                using (SqlCommand cmd = new SqlCommand(sql, con))
-                {
-                    return cmd.ExecuteNonQuery();
-                }
+                return (int)Calistir(con, sql, new List<PropertyInfo>(), null, false);
             }
             catch (Exception)
             {
                 return -999;
-            }
-            finally
-            {
-                if (ac)
-                {
-                    con.Close();
-                }
             }
         }
 

@@ -37,38 +37,20 @@ namespace TalreTo.SetupPages
             th.Start();
         }
 
-        /// <summary>
-        /// The install thread changes the window's controls through this: under Mono a write from another
-        /// thread races the window's own painting.
-        /// </summary>
-        private void PencereninIsParcaciginda(Action yaz)
-        {
-            if (InvokeRequired)
-            {
-                Invoke(yaz);
-            }
-            else
-            {
-                yaz();
-            }
-        }
-
         private void AddEvent(string asama, string islem, string durum, Color renk)
         {
             // The install thread logs too; the list is changed on the window's thread.
-            if (InvokeRequired)
+            this.PencereninIsParcaciginda(() =>
             {
-                Invoke(new Action(() => AddEvent(asama, islem, durum, renk)));
-                return;
-            }
-            ListViewItem lis = new ListViewItem();
-            lis.Text = Form1.Time;
-            lis.SubItems.Add(asama);
-            lis.SubItems.Add(islem);
-            lis.SubItems.Add(durum);
-            lis.BackColor = renk;
-            lstP.Items.Add(lis);
-            lstP.Items[lstP.Items.Count - 1].EnsureVisible();
+                ListViewItem lis = new ListViewItem();
+                lis.Text = Form1.Time;
+                lis.SubItems.Add(asama);
+                lis.SubItems.Add(islem);
+                lis.SubItems.Add(durum);
+                lis.BackColor = renk;
+                lstP.Items.Add(lis);
+                lstP.Items[lstP.Items.Count - 1].EnsureVisible();
+            });
         }
         private void Calis()
         {
@@ -126,7 +108,7 @@ namespace TalreTo.SetupPages
                         break;
                 }
                 bool sqlSetup = false;
-                PencereninIsParcaciginda(() => lblTitle.Text = "MSSQL Server Kuruluyor...");
+                this.PencereninIsParcaciginda(() => lblTitle.Text = "MSSQL Server Kuruluyor...");
                 ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
                 AddEvent("MSSQL Kurulumu", "Kontrol Ediliyor.", "Başladı", Color.LightGreen);
                 if (!CheckSQL())
@@ -260,7 +242,7 @@ namespace TalreTo.SetupPages
                 #endregion
             }
             #region Selravik Eczane İndirme
-            PencereninIsParcaciginda(() => lblTitle.Text = "Selravik Kuruluyor...");
+            this.PencereninIsParcaciginda(() => lblTitle.Text = "Selravik Kuruluyor...");
             ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
             string zipFile = "";
             zipFile = DownloadFile();
@@ -307,7 +289,7 @@ namespace TalreTo.SetupPages
                 }
 
                 AddEvent("Kurulum", "Kurulum Tamamlandı", "Tamamlandı", Color.Green);
-                PencereninIsParcaciginda(() => { progressBar1.Style = ProgressBarStyle.Blocks; progressBar1.Value = 100; });
+                this.PencereninIsParcaciginda(() => { progressBar1.Style = ProgressBarStyle.Blocks; progressBar1.Value = 100; });
                 ChangeButtonState(SetupButtons.PrevButton, new ButtonState() { Enable = false, Visible = false });
                 ChangeButtonState(SetupButtons.CancelButton, new ButtonState() { Enable = true, Visible = true });
                 ChangeButtonState(SetupButtons.NextButton, new ButtonState() { Enable = true, Visible = true });

@@ -362,24 +362,8 @@ namespace TalreTo.SetupPages.AktarimPage
             }
         }
 
-        /// <summary>
-        /// The transfers run on their own thread and set the boxes' text and colours, the counters and
-        /// btnAktar from there. Under Mono such a write races the window's thread painting or resizing the
-        /// same control (an AutoSize box grows with its text) and can end the program, so these controls
-        /// make the write on the window's thread and wait for it.
-        /// </summary>
-        static void PencereninIsParcaciginda(Control kontrol, Action yaz)
-        {
-            if (kontrol.InvokeRequired)
-            {
-                kontrol.Invoke(yaz);
-            }
-            else
-            {
-                yaz();
-            }
-        }
-
+        // The transfers run on their own thread and set the boxes' text and colours, the counters and
+        // btnAktar from there; these controls make each write on the window's thread and wait for it.
         public class AktarimCheckBox : CheckBox
         {
             public override string Text
@@ -390,7 +374,7 @@ namespace TalreTo.SetupPages.AktarimPage
                 }
                 set
                 {
-                    PencereninIsParcaciginda(this, () => base.Text = value);
+                    this.PencereninIsParcaciginda(() => base.Text = value);
                 }
             }
 
@@ -402,7 +386,7 @@ namespace TalreTo.SetupPages.AktarimPage
                 }
                 set
                 {
-                    PencereninIsParcaciginda(this, () => base.ForeColor = value);
+                    this.PencereninIsParcaciginda(() => base.ForeColor = value);
                 }
             }
 
@@ -414,7 +398,7 @@ namespace TalreTo.SetupPages.AktarimPage
                 }
                 set
                 {
-                    PencereninIsParcaciginda(this, () => base.BackColor = value);
+                    this.PencereninIsParcaciginda(() => base.BackColor = value);
                 }
             }
         }
@@ -429,7 +413,7 @@ namespace TalreTo.SetupPages.AktarimPage
                 }
                 set
                 {
-                    PencereninIsParcaciginda(this, () => base.Text = value);
+                    this.PencereninIsParcaciginda(() => base.Text = value);
                 }
             }
         }
@@ -438,7 +422,7 @@ namespace TalreTo.SetupPages.AktarimPage
         {
             protected override void OnEnabledChanged(EventArgs e)
             {
-                PencereninIsParcaciginda(this, () => base.OnEnabledChanged(e));
+                this.PencereninIsParcaciginda(() => base.OnEnabledChanged(e));
             }
         }
     }
