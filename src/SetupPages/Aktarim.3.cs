@@ -43,13 +43,20 @@ namespace TalreTo.SetupPages
                     string m = "0" + sw.Elapsed.Minutes.ToString();
                     string s = "0" + sw.Elapsed.Seconds.ToString();
                     lblTebeosZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
+                    // The clock stops with the transfer thread.
+                    if (!myThread.IsAlive)
+                    {
+                        sw.Stop();
+                        timer.Stop();
+                        timer.Dispose();
+                    }
                 };
                 // All setup buttons stay disabled until the end of TebeosAktarimProcess re-enables
                 // them.
                 ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
                 myThread.Start();
-                // The stopwatch is stopped by the transfer thread when it finishes.
-                sw.Start();
+                // Each run times itself from zero; the stopwatch is stopped when the thread ends.
+                sw.Restart();
                 timer.Start();
                 btnTebeosAktar.Enabled = false;
             }
@@ -261,7 +268,6 @@ left join SERVIS_USERS on depo.DEPO_ID = SERVIS_USERS.DEPO_ID where SIFRE is not
                 {
                     chkTBDepolariAl.ForeColor = Color.Red;
                 }
-                chkTBDepolariAl.Text += " " + lblTBSayi.Text;
                 mesajlar.Append(string.Format("Depolar Alındı:({1}/{2}){0};", DateTime.Now, count, error));
                 DurumKaydet("Devam");
             }
@@ -381,9 +387,9 @@ SELECT
   FROM DOKTOR
 ";
                 var result8 = Tools.Select<Doktor>(connectionTB, sql);
-                lblTBToplam.Text = "Toplam Doktor:" + result8.Data.Count;
-                if (result8.State == ResultState.Success)
+                if (result8.State == ResultState.Success && result8.Data != null)
                 {
+                    lblTBToplam.Text = "Toplam Doktor:" + result8.Data.Count;
                     foreach (var item in result8.Data)
                     {
                         var result9 = Tools.Insert(connectionF, item);
@@ -469,11 +475,11 @@ SELECT
                     DurumKaydet("Devam");
                     #region Ürün Rafı Kontrolü Update
                     // Sets shelf stock to the number of Karekod rows per product, counting every
-                    // row in the target and not only those added in this run. A result of -1 is
-                    // treated as failure, and the stock must then be counted from the QR codes in
-                    // the program.
+                    // row in the target and not only those added in this run. Tools.Execute returns
+                    // -999 on failure, and the stock must then be counted from the QR codes in the
+                    // program.
                     var result12 = Tools.Execute(connectionF, "update urun set UrunStokRaf=(select count(*) from Karekod where karekod.KKUrunId=urun.UrunId) where UrunId in(select distinct KKUrunId from Karekod)");
-                    if (result12 == -1)
+                    if (result12 == -999)
                     {
                         MessageBox.Show("Stok Adetlerini Güncelleyemedim. Programda karekoddan stok say yapılmalıdır.");
                     }
@@ -490,13 +496,22 @@ SELECT
     left join BARKOD b on b.URUN_ID=u.URUN_ID
     where u.URUN_ID not in(select URUN_ID from KAREKOD_RAF) and u.STOK_MIKTAR>0
 ";
-                    var barkodlarTable = Tools.Select(connectionTB, barkodlularSql);
+                    // A failed query leaves the table null, whether Select throws or returns null;
+                    // no stock is then written and the box turns red.
+                    DataTable barkodlarTable = null;
+                    try
+                    {
+                        barkodlarTable = Tools.Select(connectionTB, barkodlularSql);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     StringBuilder updater = new StringBuilder();
-                    lblTBToplam.Text = "Toplam Barkodlu:" + barkodlarTable.Rows.Count;
+                    lblTBToplam.Text = "Toplam Barkodlu:" + (barkodlarTable != null ? barkodlarTable.Rows.Count : 0);
                     int urunBulunan = 0;
                     int urunBulunmayan = 0;
-                    foreach (DataRow row in barkodlarTable.Rows)
+                    foreach (DataRow row in (barkodlarTable ?? new DataTable()).Rows)
                     {
                         string barkod = RowToString(row, "BARKOD");
                         int? stokMiktar = RowToInt(row, "STOK_MIKTAR");
@@ -515,11 +530,12 @@ SELECT
                         lblTBSayi.Text = string.Format("({0} / {1})", urunBulunan, urunBulunmayan);
                     }
 
-                    var barkodUpdateres = Tools.Execute(connectionF, updater.ToString());
+                    // An empty batch has nothing to run; a failed one returns -999.
+                    var barkodUpdateres = updater.Length > 0 ? Tools.Execute(connectionF, updater.ToString()) : 0;
 
                     chkTBStoklariAl.Text = "Stk:" + lblTBSayi.Text;
-                    chkTBStoklariAl.ForeColor = Color.Green;
-                    mesajlar.Append(string.Format("Barkodlular Alındı:({1}/{2}){0};", DateTime.Now, count, error));
+                    chkTBStoklariAl.ForeColor = barkodlarTable != null && barkodUpdateres != -999 ? Color.Green : Color.Red;
+                    mesajlar.Append(string.Format("Barkodlular Alındı:({1}/{2}){0};", DateTime.Now, urunBulunan, urunBulunmayan));
                     DurumKaydet("Devam");
                     #endregion
                 }
@@ -542,7 +558,7 @@ SELECT
                 try
                 {
                     #region Hastalar alınmadan emanet alınmasın.
-                    if (chkHastalariAl.Checked)//Hastalar alınmış
+                    if (chkTBHastalariAl.Checked)//Hastalar alınmış
                     {
               
                     #endregion
@@ -622,8 +638,7 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                         // than a new one.
                                         k = _karekodres.Data[0];// aynı karekodun karekod id si kapacak.
                                         k.KKDurum = (int)KKDurumEnum.SATILDI;
-                                        Tools.Execute(connectionF, string.Format("UPDATE KAREKOD SET KKDurum={1}  WHERE KKID={0} ", k.KKId, k.KKDurum));
-                                        _kkres = true;
+                                        _kkres = Tools.Execute(connectionF, string.Format("UPDATE KAREKOD SET KKDurum={1}  WHERE KKID={0} ", k.KKId, k.KKDurum)) != -999;
                                     }
                                     else//içerde karekod yoksa kendi kendine karekodeu satış olarak ekle
                                     {
@@ -748,13 +763,20 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                     }
 
                                 }
+                                else if (k != null)
+                                {
+                                    // The QR code was neither added nor marked sold, so the item is
+                                    // counted and listed as failed.
+                                    ErrEmanets.Rows.Add("Müşteri id:" + HASTAMERKEZIID.ToString(), urunT != null ? urunT.UrunAdi : "", BARKOD, KARECODE, Tarih, "Karekod Eklenemedi");
+                                    nocount++;
+                                }
                                 lblTBSayi.Text = string.Format("KK({0} / {1}) EM({2} / {3})", count, nocount, emanetCount, emanetNocount);
                             }
                             catch (Exception ex)
                             {
-                                // Only rows with a known patient id are added to the failed list
-                                // here. A row without an id that throws is dropped without a
-                                // trace. The message and stack trace become the reason column.
+                                // A row with a known patient id is listed with the patient's name, a
+                                // row without one with an empty name. The message and stack trace
+                                // become the reason column.
                                 if (HASTAMERKEZIID != null)
                                 {
                                     var result16 = musteriler[HASTAMERKEZIID.Value];
@@ -773,6 +795,10 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                                                              KARECODE,
                                                                              Tarih,
                                                                              ex.Message + ";StackTrace=" + ex.StackTrace);
+                                }
+                                else
+                                {
+                                    ErrEmanets.Rows.Add("", "", BARKOD, KARECODE, Tarih, ex.Message + ";StackTrace=" + ex.StackTrace);
                                 }
 
                             }
@@ -803,7 +829,7 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                     else
                     {
                         MessageBox.Show("Hastaları Almadan Emanetleri Alamazsınız");
-                        chkEmanetleriAl.ForeColor = Color.Red;
+                        chkTBEmanetleriAl.ForeColor = Color.Red;
                     }
                     #endregion
                 }
@@ -874,10 +900,16 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                     string m = "0" + sw.Elapsed.Minutes.ToString();
                     string s = "0" + sw.Elapsed.Seconds.ToString();
                     lblFMZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
+                    if (!myThread.IsAlive)
+                    {
+                        sw.Stop();
+                        timer.Stop();
+                        timer.Dispose();
+                    }
                 };
                 ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
                 myThread.Start();
-                sw.Start();
+                sw.Restart();
                 timer.Start();
                 btnFarmakomAktar.Enabled = false;
             }
