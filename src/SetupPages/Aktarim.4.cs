@@ -75,7 +75,7 @@ namespace TalreTo.SetupPages
                                 else if (eczaciadi.Length > 2)
                                 {
                                     targetEczanem.EczanemEczaciSoyadi = eczaciadi[eczaciadi.Length - 1];
-                                    targetEczanem.EczanemEczaciAdi = itemVal.Replace(eczaciadi[eczaciadi.Length - 1], "").Trim();
+                                    targetEczanem.EczanemEczaciAdi = string.Join(" ", eczaciadi, 0, eczaciadi.Length - 1).Trim();
                                 }
                                 break;
                             case "KimlikNo":
@@ -239,7 +239,7 @@ from Kurum  where KARTTIP = 'D'
                 int sayac2 = 0;
                 if (sonuc.State == ResultState.Success && sonuc.Data != null)
                 {
-                    lblToplam.Text = "Toplam Eczane: " + sonuc.Data.Count.ToString();
+                    lblFMToplam.Text = "Toplam Eczane: " + sonuc.Data.Count.ToString();
                     foreach (Eczaneler item in sonuc.Data)
                     {
                         Result sonuc2 = Tools.Insert<Eczaneler>(targetConnection, item);
@@ -429,9 +429,10 @@ order by ParaTutar desc
                         // the label shows rows read, not rows updated.
                         sayac++;
                     }
-                    // All updates go in one batch, and only a result of -1 is treated as failure.
-                    int sonuc = Tools.Execute(targetConnection, sb.ToString());
-                    if (sonuc != -1)
+                    // All updates go in one batch; an empty one has nothing to run, and Tools.Execute
+                    // returns -999 when the batch fails.
+                    int sonuc = sb.Length > 0 ? Tools.Execute(targetConnection, sb.ToString()) : 0;
+                    if (sonuc != -999)
                     {
                         chkFMKKsizStokAl.ForeColor = Color.Green;
                         chkFMKKsizStokAl.Text = string.Format("Fyt :({0})", sayac);
@@ -488,7 +489,9 @@ order by ParaTutar desc
                         {
                             Emanet emanet = item;
                             item.EmanetKKId = karekod.KKId;
-                            item.EmanetUrunId = karekod.KKUrunId.Value;
+                            // With no product matched, EmanetUrunId keeps its default, as in the
+                            // Tebeos transfer.
+                            if (karekod.KKUrunId.HasValue) item.EmanetUrunId = karekod.KKUrunId.Value;
                             // Looks up the patient by the source HASTANO. With no match,
                             // EmanetMusteriId is left unchanged.
                             var musteritmp = musteritable[item.AktarimMusteriId];
@@ -562,6 +565,13 @@ order by ParaTutar desc
 
 
                 lblEBSure.Text = (h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2));
+                // The clock stops with the transfer thread.
+                if (!eBilgiAktar.IsAlive)
+                {
+                    sw.Stop();
+                    t.Stop();
+                    t.Dispose();
+                }
             };
 
 
@@ -569,9 +579,9 @@ order by ParaTutar desc
             // it ends.
             ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
             eBilgiAktar.Start();
-            sw.Start();
+            sw.Restart();
             t.Start();
-            btnTebeosAktar.Enabled = false;
+            btnEBAktar.Enabled = false;
         }
         /// <summary>
         /// Copies the checked E-Bilgi categories into the target. Debts are written alongside
@@ -581,8 +591,8 @@ order by ParaTutar desc
         {
             mesajlar.Append(string.Format("E-Bilgi Başladı:{0};", DateTime.Now));
             DurumKaydet("Devam");
-            SqlConnection sourceConnection = new SqlConnection(txtTBConnectionString.Text);
-            SqlConnection targetConnection = new SqlConnection(txtTBSelravikConnectionString.Text);
+            SqlConnection sourceConnection = new SqlConnection(textBox1.Text);
+            SqlConnection targetConnection = new SqlConnection(textBox2.Text);
             if (chkEBVeritabaniSifirlansin.Checked)
             {
                 VeritabanıSıfırla(targetConnection);
@@ -709,6 +719,10 @@ from HASTA");
                 mesajlar.Append(string.Format("Hastalar Alındı:({1}/{2}){0};", DateTime.Now, sayac, sayac2));
                 DurumKaydet("Devam");
             }
+            mesajlar.Append(string.Format("E-Bilgi Aktarımı Bitti:{0};", DateTime.Now));
+            DurumKaydet("Tamamlandı");
+            ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+            btnEBAktar.Enabled = true;
         }
     }
 }

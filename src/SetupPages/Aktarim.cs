@@ -232,9 +232,9 @@ namespace TalreTo.SetupPages
         public Aktarim()
         {
             InitializeComponent();
-            // The import started by btnEczanemAktar_Click runs on a worker thread and writes to
-            // controls. This flag stops WinForms from throwing InvalidOperationException on those
-            // cross-thread calls.
+            // The transfers run on worker threads. Their writes go to the window's thread through the
+            // Aktarim* controls; they still read check boxes and connection texts from there, and
+            // this flag stops WinForms from throwing InvalidOperationException on those reads.
             Control.CheckForIllegalCrossThreadCalls = false;
             // The transfer controls ask for the wizard buttons through their own event; the page
             // passes each request on to the wizard.
@@ -276,8 +276,8 @@ namespace TalreTo.SetupPages
         {
             Thread t = new Thread(eczanemAktar1.EczanemAktarimProcess);
             t.Start();
-            // sw is never reset, so a second click keeps adding to the earlier elapsed time.
-            sw.Start();
+            // Each run times itself from zero.
+            sw.Restart();
             // A Forms timer raises Tick on the UI thread, so the label update needs no
             // marshalling.
             System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer();
@@ -289,6 +289,13 @@ namespace TalreTo.SetupPages
                 // "12". TimeSpan.Hours stays below 24, so whole days are not shown.
                 string s = "0" + sw.Elapsed.Hours.ToString(), m = "0" + sw.Elapsed.Minutes.ToString(), ss = "0" + sw.Elapsed.Seconds.ToString();
                 lblZaman.Text = s.Substring(s.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + ss.Substring(ss.Length - 2, 2);
+                // The clock stops with the import thread.
+                if (!t.IsAlive)
+                {
+                    sw.Stop();
+                    tmr.Stop();
+                    tmr.Dispose();
+                }
             };
             // All setup buttons stay disabled while the import runs. Calistir re-enables only the
             // Previous button.
@@ -527,7 +534,7 @@ namespace TalreTo.SetupPages
                 // Urun survives the reset, so its stock and shelf columns are zeroed here. This
                 // runs before the table list is read, so it happens even when no tables come back.
                 Tools.Execute(bc, "update Urun set UrunStokRaf=0, UrunStokDepo=0, UrunStokAcik=0, UrunRafSirasi=NULL, UrunRafID=null");
-                DataTable dt = Tools.Select(bc, "select TABLE_NAME from INFORMATION_SCHEMA.TABLES where  TABLE_NAME <> 'sysdiagrams'  order by TABLE_NAME ");
+                DataTable dt = Tools.Select(bc, "select TABLE_NAME from INFORMATION_SCHEMA.TABLES where TABLE_TYPE = 'BASE TABLE' and TABLE_NAME <> 'sysdiagrams'  order by TABLE_NAME ");
                 // Zero rows means the names could not be read, so nothing is truncated.
                 if (dt.Rows.Count == 0)
                 {
@@ -538,8 +545,8 @@ namespace TalreTo.SetupPages
                 {
                     foreach (DataRow item in dt.Rows)
                     {
-                        // A kept table is skipped. Every other table, including views listed in
-                        // INFORMATION_SCHEMA.TABLES, falls through to TRUNCATE.
+                        // A kept table is skipped. Every other table falls through to TRUNCATE;
+                        // views are not listed, as they cannot be truncated.
                         if (Array.IndexOf(kalacaktablolar, item[0].ToString()) >= 0)
                         {
 

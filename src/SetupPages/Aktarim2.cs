@@ -44,7 +44,7 @@ namespace TalreTo.SetupPages
                 string selectEczane = string.Format(@"
 select
 RTRIM(replace(EczaneAdi,'ECZANESİ','')) as EczanemAdi,
-SUBSTRING(EczaneSahibiAdSoyad,0,len(EczaneSahibiAdSoyad)-CHARINDEX(' ',reverse(EczaneSahibiAdSoyad))) as EczanemEczaciAdi,
+SUBSTRING(EczaneSahibiAdSoyad,1,len(EczaneSahibiAdSoyad)-CHARINDEX(' ',reverse(EczaneSahibiAdSoyad))) as EczanemEczaciAdi,
 REVERSE(SUBSTRING(REVERSE(EczaneSahibiAdSoyad),0,CHARINDEX(' ',REVERSE(EczaneSahibiAdSoyad)))) as  EczanemEczaciSoyadi,
 eczane.ItsEczaciGlnKodu as EczanemGLN,
 ItsECzaciSifre as EczanemITSSifre,
@@ -224,7 +224,7 @@ DepoEczaneKullaniciAdi as DepoKullaniciKodu,
 DepoEczaneKullaniciSifre as DepoSifre,
 EczaneKodu as DepoEczaneKodu,
 EPosta as DepoEmail,
-adres as DepoAdres,
+adres as DepoAdresi,
 Tel as DepoTelSantral,
 Ilgili as DepoYetkili,
 Web as DepoWeb,
@@ -296,7 +296,8 @@ EPosta as EczaneMail
                 List<Eczaneler> listEczanem = null;
                 try
                 {
-                    listEczanem = Tools.Select<Eczaneler>(connHavan, selectDepo.ToString()).Data;
+                    var sonucEczaneler = Tools.Select<Eczaneler>(connHavan, selectDepo.ToString());
+                    listEczanem = sonucEczaneler.State == ResultState.Success ? sonucEczaneler.Data : null;
                 }
                 catch (Exception ex)
                 {
@@ -319,7 +320,8 @@ EPosta as EczaneMail
                         lblHVSayi.Text = success + " / " + fail;
                     }
                 chkHvEczaneleriAl.Text += " " + lblHVSayi.Text;
-                chkHvEczaneleriAl.ForeColor = Color.Green;
+                // A failed query, thrown or reported, leaves the list null.
+                chkHvEczaneleriAl.ForeColor = listEczanem != null ? Color.Green : Color.Red;
                 mesajlar.Append(string.Format("Eczaneler Alındı:({0}/{1});", success, fail));
                 DurumKaydet("Devam");
             }
@@ -479,7 +481,7 @@ where UrunStokRaf is not null
                     barkodStr.Append("\',");
                 }
                 //Oluşan barkodstr sonundaki virgülü siliyoruz
-                barkodStr.Remove(barkodStr.Length - 1, 1);
+                if (barkodStr.Length > 0) barkodStr.Remove(barkodStr.Length - 1, 1);
 
                 var ress = Tools.Select<UrunIdBarkodAdi>(connSelravik, string.Format(@"select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({0}) ", barkodStr.ToString()));
                 // A separate index limited to barcodes that have stock, looked up by BarkodAdi.
@@ -631,6 +633,10 @@ where UrunStokRaf is not null
                 DurumKaydet("Devam");
 
             }
+            mesajlar.Append(string.Format("Havan Aktarımı Bitti:{0};", DateTime.Now));
+            DurumKaydet("Tamamlandı");
+            ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+            btnHVAktar.Enabled = true;
         }
         #endregion
 
@@ -648,7 +654,7 @@ where UrunStokRaf is not null
             // works.
             Thread t = new Thread(HavanAktarimProcess);
             t.Start();
-            sw.Start();
+            sw.Restart();
             var timerHavan = new System.Windows.Forms.Timer();
             timerHavan.Interval = 1000;
             timerHavan.Tick += (snd, earg) =>
@@ -659,6 +665,13 @@ where UrunStokRaf is not null
                 var m = "0" + sw.Elapsed.Minutes.ToString();
                 var s = "0" + sw.Elapsed.Seconds.ToString();
                 lblHVZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
+                // The clock stops with the import thread.
+                if (!t.IsAlive)
+                {
+                    sw.Stop();
+                    timerHavan.Stop();
+                    timerHavan.Dispose();
+                }
             };
             // All setup buttons are disabled but kept visible during the import.
             ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
