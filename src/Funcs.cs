@@ -163,7 +163,7 @@ namespace TalreTo
 	{
 		Success = 1,
 		Exception = 0,
-		TimeOut = 1,
+		TimeOut = 2,
 	}
 
 	public enum SetupButtons

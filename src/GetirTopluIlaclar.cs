@@ -288,7 +288,7 @@ namespace TalreTo
 		}
 	}
 	
-	[Table(TableName = "Akibet", PrimaryKey = "AkıbetId", IdentityColumn = "AkibetId")]
+	[Table(TableName = "Akibet", PrimaryKey = "AkibetId", IdentityColumn = "AkibetId")]
 	public class Akibet
 	{
 		public Int32 AkibetKKId

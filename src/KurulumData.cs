@@ -44,7 +44,7 @@ namespace TalreTo
             Eczanem e = new Eczanem();
             e.EczanemAdi = EczaneAdi;
             e.EczanemEczaciAdi = EczaciAdi;
-            string[] bolunmus = EczaciAdi.Split(' ');
+            string[] bolunmus = EczaciAdi.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             e.EczanemEczaciSoyadi = bolunmus.Length == 0 ? EczaciAdi : bolunmus.Length > 1 ? bolunmus[bolunmus.Length - 1] : bolunmus[0];
             e.EczanemAdres = Adres;
             e.EczanemEmail = Mail;

@@ -124,7 +124,8 @@ namespace TalreTo
                 var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\80");
                 if (key != null)
                 {
-                    if (MessageBox.Show("Bilgisayarınızda SQL Server 2000 kurulu olma ihtimali var.\\n \r\nSelravik SQL 2014 ile çalıştığı için SQL 2000 olan bilgisayarda hata vermektedir ve kurulumamaktadır.\\n\r\nTerminal kurulumuna geçilsin mi?", "MSSQL 2000 Bulundu", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    key.Close();
+                    if (MessageBox.Show("Bilgisayarınızda SQL Server 2000 kurulu olma ihtimali var.\r\nSelravik SQL 2014 ile çalıştığı için SQL 2000 olan bilgisayarda hata vermektedir ve kurulumamaktadır.\r\nTerminal kurulumuna geçilsin mi?", "MSSQL 2000 Bulundu", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
                       this.rdbTerminal.Checked = true;
                     }
@@ -155,6 +156,7 @@ namespace TalreTo
                                 {
                                     MessageBox.Show("Windows Vista işletim sistemi kullanmaktasınız. \nİşletim sisteminizin Gerekli Service Pack'i kurulu değil. \nLütfen Vista Service Pack 2 Kurunuz.");
                                     Application.Exit();
+                                    return false;
                                 }
                                 break;
                             case 1: //Windows 7 or Windows Server 2008 R2
@@ -162,6 +164,7 @@ namespace TalreTo
                                 {
                                     MessageBox.Show("Windows 7 işletim sistemi kullanmaktasınız.\nİşletim sisteminizin Gerekli Service Pack'i kurulu değil. \nLütfen Windows 7 Service Pack 1'i Kurunuz.");
                                     Application.Exit();
+                                    return false;
                                 }
                                 break;
                             case 2: //Windows 8 or Windows Server 2012

@@ -144,7 +144,7 @@ namespace TalreTo
             }
         }
 
-        public static string KurulumDataConnectionString { get { return @"Server=setup-server.example;Database=SelravikTakip;user=SelravikSetup;pwd=<PASSWORD>"; } }
+        public static string KurulumDataConnectionString { get { return System.Configuration.ConfigurationManager.ConnectionStrings["KurulumData"].ConnectionString; } }
 
         #endregion
 

@@ -40,6 +40,7 @@ namespace TalreTo
             {
                 txt.Text = cf.ConnectionString;
             }
+            cf.Dispose();
         }
         
         /// <summary>

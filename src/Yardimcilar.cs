@@ -19,7 +19,7 @@ namespace TalreTo
             karekod = karekod.Trim().ToUpper();
             try
             {
-                if (karekod.Substring(0, 3) != "010" & karekod.Substring(16, 2) != "21") return null;
+                if (karekod.Substring(0, 3) != "010" | karekod.Substring(16, 2) != "21") return null;
                 Karekod kareKod = new Karekod();
                 karekod = karekod.Trim();
                 string[] ayirici;

@@ -24,6 +24,8 @@ namespace TalreTo.Tests
         [Theory]
         [InlineData("010869900000000121ABC")]
         [InlineData("KAREKOD")]
+        [InlineData("990869900000000121ABC1231726063010LOT9")]
+        [InlineData("010869900000000199ABC1231726063010LOT9")]
         public void KarekodCozumle_AyrilamayanMetniReddeder(string metin)
         {
             Assert.Null(Yardimcilar.KarekodCozumle(metin));

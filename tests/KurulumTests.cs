@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
@@ -7,6 +8,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using TalreTo.SetupPages;
 using Xunit;
 
@@ -37,6 +39,27 @@ namespace TalreTo.Tests
             };
             sayfa.Calistir();
             Assert.True(bitti.WaitOne(TimeSpan.FromMinutes(3)), "the install did not finish");
+            return Bul<ListView>(sayfa, "lstP");
+        }
+
+        // The page's install run on this thread's own worker until it stops, answering Yes to every question (No
+        // ends the process); each window's title and message go into pencereler.
+        static ListView KurSorularla(bool terminal, List<string> pencereler)
+        {
+            SelravikProcess sayfa = new SelravikProcess(terminal);
+            MethodInfo calis = typeof(SelravikProcess).GetMethod("Calis", BindingFlags.Instance | BindingFlags.NonPublic);
+            Thread is_ = new Thread(() => calis.Invoke(sayfa, null));
+            is_.Start();
+            for (int i = 0; i < 1800 && !is_.Join(100); i++)
+            {
+                foreach (Form pencere in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    // Mono's MessageBox window keeps its message in a field.
+                    pencereler.Add(pencere.Text + ": " + pencere.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(pencere));
+                    pencere.Invoke((Action)(() => { pencere.DialogResult = DialogResult.Yes; pencere.Close(); }));
+                }
+            }
+            Assert.False(is_.IsAlive, "the install did not stop");
             return Bul<ListView>(sayfa, "lstP");
         }
 
@@ -114,6 +137,53 @@ namespace TalreTo.Tests
             Assert.DoesNotContain("MSSQL", satirlar);
             string config = File.ReadAllText(SetupVariables.SetupDirectory + "SelravikEczane.exe.config");
             Assert.Equal(@"ANAMAKINE\SELRAVIKSQL", Regex.Match(config, @"name=""eczanes"" connectionString=""Server=([^;]*);").Groups[1].Value);
+        }
+
+        [Fact]
+        public void TerminalKurulumu_Net4SurumuYazmayanMakineye462yiKurmayaCalisir()
+        {
+            // A machine with .NET 4.0 only: its v4\Full key has no Release value.
+            RegistryKey tam = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", true);
+            object surum = tam.GetValue("Release");
+            tam.DeleteValue("Release");
+            try
+            {
+                string satirlar = Satirlar(Kur(true));
+
+                Assert.Contains(".Net v4.6.2 | İndiriliyor | Başlangıç", satirlar);
+            }
+            finally
+            {
+                tam.SetValue("Release", surum, RegistryValueKind.DWord);
+            }
+        }
+
+        [Theory]
+        // The program's archive cannot be unpacked: the install stops after saying so.
+        [InlineData(true, "SetupDirectory", "selravikeczane.exe", "Zip Dosyası Açılamadı", false)]
+        // The database backup cannot be saved: the question about it comes up and the install stops.
+        [InlineData(false, "TempPath", "Selravik_bak.zip", "Veritabanı İndirilirken", false)]
+        // The backup cannot be unpacked, so its restore fails: that is asked about too.
+        [InlineData(false, "BakDirectory", "selravik.bak", "Yedek Yüklenirken", true)]
+        public void Kurulum_BasarisizAdimHataOlarakGorunur(bool terminal, string klasor, string dosya, string pencere, bool tamamlanir)
+        {
+            // A folder where the step writes its file makes the step fail.
+            string yol = (string)typeof(SetupVariables).GetProperty(klasor).GetValue(null, null) + dosya;
+            File.Delete(yol);
+            File.Delete(SetupVariables.TempPath + SetupVariables.BakFileName);
+            Directory.CreateDirectory(yol);
+            List<string> pencereler = new List<string>();
+            try
+            {
+                string satirlar = Satirlar(KurSorularla(terminal, pencereler));
+
+                Assert.Contains(pencereler, p => p.Contains(pencere));
+                Assert.Equal(tamamlanir, satirlar.Contains("Kurulum Tamamlandı"));
+            }
+            finally
+            {
+                Directory.Delete(yol);
+            }
         }
 
         [Fact]

@@ -92,6 +92,7 @@ namespace TalreTo.SetupPages
                                 {
                                     System.Windows.Forms.MessageBox.Show("Windows Vista işletim sistemi kullanmaktasınız. \nİşletim sisteminizin Gerekli Service Pack'i kurulu değil. \nLütfen Vista Service Pack 2 Kurunuz.");
                                     System.Windows.Forms.Application.Exit();
+                                    return;
                                 }
                                 break;
                             case 1: //Windows 7
@@ -99,6 +100,7 @@ namespace TalreTo.SetupPages
                                 {
                                     System.Windows.Forms.MessageBox.Show("Windows 7 işletim sistemi kullanmaktasınız.\nİşletim sisteminizin Gerekli Service Pack'i kurulu değil. \nLütfen Windows 7 Service Pack 1'i Kurunuz.");
                                     System.Windows.Forms.Application.Exit();
+                                    return;
                                 }
                                 break;
 
@@ -263,6 +265,7 @@ namespace TalreTo.SetupPages
                 {
                     AddEvent("Selravik Eczane", x.Message, "Hata", Color.IndianRed);
                     MessageBox.Show("Zip Dosyası Açılamadı Kurulum Devam Edemez Çıkılıyor. Hata Mesajı:\n" + x.Message);
+                    return;
                 }
                 CreateShortCut();
                 if (IsClient)
@@ -350,6 +353,8 @@ namespace TalreTo.SetupPages
             catch (Exception x)
             {
                 AddEvent("Yedek Yükleme", "Yedek Yüklemesi Tamamlanamadı Lütfen Tekrar Deneyiniz..", "Hata", Color.IndianRed);
+                if (MessageBox.Show("Yedek Yüklenirken Hata Oluştu !! Devam Edilsin mi? Hata Mesajı:\n" + x.Message, "Hata", MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.No)
+                    Environment.Exit(0);
             }
             finally { con.Close(); }
         }
@@ -386,15 +391,15 @@ namespace TalreTo.SetupPages
             catch (Exception x)
             {
                 AddEvent("Yedek Yükleme", "Yedek İndirilemedi", "Hata", Color.IndianRed);
-                return "";
+                throw;
             }
         }
         private void CreateDatabase()
         {
             AddEvent("Veritabanı Oluşturma", "Veritabanı Oluşturuluyor", "Başlangıç", Color.LightGreen);
+            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(SetupVariables.SQLMasterConnectionString);
             try
             {
-                System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(SetupVariables.SQLMasterConnectionString);
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select Count(*) from sys.Databases where Name=@name", con);
                 cmd.Parameters.AddWithValue("@name", SetupVariables.DatabaseName ?? string.Empty);
                 con.Open();
@@ -435,10 +440,11 @@ namespace TalreTo.SetupPages
             catch (Exception x)
             {
                 AddEvent("Veritabanı Oluşturma", x.Message, "Hata", Color.IndianRed);
+                throw;
             }
             finally
             {
-
+                con.Close();
             }
         }
         private void ChangeConfig()
@@ -635,7 +641,7 @@ namespace TalreTo.SetupPages
         {
             AddEvent(vertext, "Kontrol Ediliyor", "Başlangıç", Color.LightGreen);
             Microsoft.Win32.RegistryKey Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full");
-            string _v = Key.GetValue("Release").ToString();            
+            string _v = Key == null ? "0" : (Key.GetValue("Release") ?? 0).ToString();            
             if (Convert.ToInt32(_v) < vers)
             {                
                 if (!File.Exists(SetupVariables.TempPath + filename))
