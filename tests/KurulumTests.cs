@@ -146,6 +146,8 @@ namespace TalreTo.Tests
             RegistryKey tam = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", true);
             object surum = tam.GetValue("Release");
             tam.DeleteValue("Release");
+            // No pharmacy card: this install has no database to write one to.
+            Tools.Eczanem = null;
             try
             {
                 string satirlar = Satirlar(Kur(true));

@@ -552,7 +552,7 @@ namespace TalreTo.SetupPages
             }
             catch (Exception x)
             {
-                AddEvent("Firewall", "Güvenlik Duvarı Ayarlanamadı :" + x.Message, "Başlandı", Color.LightGreen);
+                AddEvent("Firewall", "Güvenlik Duvarı Ayarlanamadı :" + x.Message, "Hata", Color.IndianRed);
             }
             AddEvent("Firewall", "Güvenlik Duvarı Ayarlamaları Yapılıyor", "Başlandı", Color.LightGreen);
         }
@@ -641,7 +641,7 @@ namespace TalreTo.SetupPages
         {
             AddEvent(vertext, "Kontrol Ediliyor", "Başlangıç", Color.LightGreen);
             Microsoft.Win32.RegistryKey Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full");
-            string _v = Key == null ? "0" : (Key.GetValue("Release") ?? 0).ToString();            
+            string _v = Key == null ? "0" : (Key.GetValue("Release") ?? 0).ToString();
             if (Convert.ToInt32(_v) < vers)
             {                
                 if (!File.Exists(SetupVariables.TempPath + filename))
