@@ -256,5 +256,43 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
             }
             Assert.Equal(2, Say("Emanet", "EmanetUrunId > 0 and EmanetMusteriId in (2, 3)"));
         }
+
+        [Theory]
+        [InlineData("eczanemAktar1", "eczanem", "100.5")]
+        [InlineData("havanAktar1", "havan", "120")]
+        public void Borclar_VirgulluKulturdeTutarAyni(string ad, string kaynak, string tutar)
+        {
+            AktarimBase kontrol = Kontrol<AktarimBase>(ad, kaynak);
+            Menu(kontrol, 1);
+            kontrol.chkHastalariAl.Checked = kontrol.chkBorclariAl.Checked = true;
+            // The transfer's thread takes the default culture; Turkish writes decimals with a comma.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                Aktar(kontrol);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+            }
+
+            Assert.Equal(1, Say("ParaYazma", "ParaTutar = " + tutar));
+            Assert.Equal(1, Say("Musteri", "MusteriNakitBorc = " + tutar));
+        }
+
+        [Fact]
+        public void Havan_StokHareketiYokkenStoklarSifirlanir()
+        {
+            HavanAktar havan = Kontrol<HavanAktar>("havanAktar1", "havan");
+            Veritabani.Calistir(havan.txtAlinanConnection.Text, "DELETE FROM UrunHareketleri");
+            Veritabani.Calistir(hedef, "UPDATE Urun SET UrunStokRaf = 5");
+            Menu(havan, 1);
+            havan.chkStoklariAl.Checked = true;
+
+            Aktar(havan);
+
+            Yesil(havan.chkStoklariAl);
+            Assert.Equal(0, Say("Urun", "UrunStokRaf <> 0"));
+        }
     }
 }

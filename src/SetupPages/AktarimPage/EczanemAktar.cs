@@ -327,7 +327,7 @@ eczane
                             iMusteriId = Musteri.MusteriId;
                         }
                         ParaYazma paraYazma = new ParaYazma();
-                        paraYazma.ParaTutar = Convert.ToDecimal(tutar);
+                        paraYazma.ParaTutar = tutarDeger;
                         paraYazma.ParaSilme = false;
                         paraYazma.ParaIlgiliTipi = 1;
                         paraYazma.ParaIlgiliId = iMusteriId;

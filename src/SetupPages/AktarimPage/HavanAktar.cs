@@ -427,7 +427,7 @@ EPosta as EczaneMail
                             }
                             ParaYazma paraYazma = new ParaYazma();
 
-                            paraYazma.ParaTutar = Convert.ToDecimal(rowToString);
+                            paraYazma.ParaTutar = Convert.ToDecimal(rowToString, System.Globalization.CultureInfo.InvariantCulture);
                             paraYazma.ParaSilme = false;
                             paraYazma.ParaIlgiliTipi = 1;
                             paraYazma.ParaIlgiliId = id;
@@ -552,7 +552,7 @@ where UrunStokRaf is not null
                 }
 
                 // Removes the trailing comma after the last quoted barcode.
-                inQuery.Remove(inQuery.Length - 1, 1);
+                if (inQuery.Length > 0) inQuery.Remove(inQuery.Length - 1, 1);
 
                 // This second index holds only products whose barcode appears in the source stock
                 // list. The same barcode can match several rows, and the first match is used.
