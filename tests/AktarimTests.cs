@@ -258,11 +258,13 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
         }
 
         [Theory]
-        [InlineData("eczanemAktar1", "eczanem", "100.5")]
-        [InlineData("havanAktar1", "havan", "120")]
-        public void Borclar_VirgulluKulturdeTutarAyni(string ad, string kaynak, string tutar)
+        [InlineData("eczanemAktar1", "eczanem", null, "100.5")]
+        [InlineData("havanAktar1", "havan", "UPDATE vwVeresiyeListesiBakiye SET Alacagi = 59.5 WHERE IdMusteri = 1", "120.5")]
+        public void Borclar_VirgulluKulturdeTutarAyni(string ad, string kaynak, string kaynakSql, string tutar)
         {
             AktarimBase kontrol = Kontrol<AktarimBase>(ad, kaynak);
+            if (kaynakSql != null)
+                Veritabani.Calistir(kontrol.txtAlinanConnection.Text, kaynakSql);
             Menu(kontrol, 1);
             kontrol.chkHastalariAl.Checked = kontrol.chkBorclariAl.Checked = true;
             // The transfer's thread takes the default culture; Turkish writes decimals with a comma.
