@@ -296,5 +296,19 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
             Yesil(havan.chkStoklariAl);
             Assert.Equal(0, Say("Urun", "UrunStokRaf <> 0"));
         }
+
+        [Fact]
+        public void Eczanem_TekGunlukFaturaAraligi()
+        {
+            EczanemAktar eczanem = Kontrol<EczanemAktar>("eczanemAktar1", "eczanem");
+            Menu(eczanem, 1);
+            eczanem.chkFaturalariAl.Checked = true;
+            eczanem.FaturaBaslangic = eczanem.FaturaBitis = DateTime.Today;
+
+            Aktar(eczanem);
+
+            Yesil(eczanem.chkFaturalariAl);
+            Assert.Equal(1, ((NumericUpDown)eczanem.Controls.Find("nmrParcala", true)[0]).Value);
+        }
     }
 }

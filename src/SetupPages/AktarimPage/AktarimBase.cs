@@ -274,6 +274,7 @@ namespace TalreTo.SetupPages.AktarimPage
             {
                 con.Text = clc.ConnectionString;
             }
+            clc.Dispose();
         }
         public void EmanetAdetDuzelt(SqlConnection bc)
         {
@@ -285,20 +286,22 @@ namespace TalreTo.SetupPages.AktarimPage
         Timer t1 = new Timer();
         private void btnAktar_Click(object sender, EventArgs e)
         {
-            // sw is never reset here, so a later start resumes from the previous total.
-            sw.Start();
+            sw.Restart();
             t1.Interval = 1000;
-            t1.Tick += (object snd, EventArgs earg) =>
-            {
-                // Prefixing "0" and keeping the last two characters pads to two digits. For
-                // example, 5 becomes "05" and 12 becomes "012", which gives "12". Days beyond 23
-                // hours are not shown.
-                string sat = "0" + sw.Elapsed.Hours.ToString();
-                string dak = "0" + sw.Elapsed.Minutes.ToString();
-                string san = "0" + sw.Elapsed.Seconds.ToString();
-                lblZaman.Text = sat.Substring(sat.Length - 2, 2) + ":" + dak.Substring(dak.Length - 2, 2) + ":" + san.Substring(san.Length - 2, 2);
-            };
+            // Subscribed once however many times the button is clicked.
+            t1.Tick -= ZamaniYaz;
+            t1.Tick += ZamaniYaz;
             t1.Start();
+        }
+        private void ZamaniYaz(object snd, EventArgs earg)
+        {
+            // Prefixing "0" and keeping the last two characters pads to two digits. For
+            // example, 5 becomes "05" and 12 becomes "012", which gives "12". Days beyond 23
+            // hours are not shown.
+            string sat = "0" + sw.Elapsed.Hours.ToString();
+            string dak = "0" + sw.Elapsed.Minutes.ToString();
+            string san = "0" + sw.Elapsed.Seconds.ToString();
+            lblZaman.Text = sat.Substring(sat.Length - 2, 2) + ":" + dak.Substring(dak.Length - 2, 2) + ":" + san.Substring(san.Length - 2, 2);
         }
         /// <summary>
         /// After stopping, lblZaman keeps its last tick, which can be up to a second behind sw.
@@ -342,6 +345,7 @@ namespace TalreTo.SetupPages.AktarimPage
                     ReceteBaslangic = tarihsec.Baslangic.Value;
                     ReceteBitis = tarihsec.Bitis.Value;
                 }
+                tarihsec.Dispose();
             }
         }
 
@@ -359,6 +363,7 @@ namespace TalreTo.SetupPages.AktarimPage
                     FaturaBaslangic = tarihsec.Baslangic.Value;
                     FaturaBitis = tarihsec.Bitis.Value;
                 }
+                tarihsec.Dispose();
             }
         }
 

@@ -1205,7 +1205,7 @@ and r.silindi = 0
                         barkods.ForEach(new Action<EldenIlaclariEczanem>((x) => x.RIUrunId = urun.UrunId));
                     }
 
-                    tplEldenSay = tplEldenSay + eldenler.Count;
+                    tplEldenSay = tplEldenSay + eiList.Count;
                     lblToplam.Text = string.Format("Tpl Eldn Ilc({0}): {1}", FBit.ToString("dd.MM"), tplEldenSay);
                     foreach (var satisAna in eldenler)
                     {
@@ -1281,12 +1281,13 @@ and r.silindi = 0
 
                 // bol is the window length in days. Example: 90 days with nmrParcala 3 gives 30.
                 // With 10 days and nmrParcala 30 the division gives 0, so bol is forced to 1 and
-                // nmrParcala is rewritten to 10.
+                // nmrParcala is rewritten to 10 (to its minimum 1 for a range within one day), on
+                // the window's thread.
                 int bol = (int)Fark.TotalDays / (int)nmrParcala.Value;
                 if (bol <= 0)
                 {
                     bol = 1;
-                    nmrParcala.Value = (int)Fark.TotalDays;
+                    nmrParcala.PencereninIsParcaciginda(() => nmrParcala.Value = Math.Max((int)Fark.TotalDays, 1));
                 }
                 DateTime FBas;
                 DateTime FBit = FaturaBaslangic.AddDays(-1);
