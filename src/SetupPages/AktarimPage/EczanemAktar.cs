@@ -122,9 +122,15 @@ eczane
                 try
                 {
                     var res = Tools.Select<Eczanem>(eEczanemCon, builder.ToString(), null, CommandType.Text);
-                    // With no row the whole method returns, so the later steps and the closing
-                    // lines at the end don't run.
-                    if (res.Data.Count == 0) return;
+                    // With no row the whole method returns, so the later steps don't run; the
+                    // clock stops and the buttons come back first.
+                    if (res.Data.Count == 0)
+                    {
+                        SayaciDurdur();
+                        btnAktar.Enabled = true;
+                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+                        return;
+                    }
 
                     var eczanem = res.Data[0];
                     Result hata = Tools.Insert<Eczanem>(connection, eczanem);
@@ -177,10 +183,13 @@ eczane
                 {
                     hata = true;
                     chkHastalariAl.ForeColor = Color.Red;
-                    // Answering No returns from the whole method, so none of the later steps or
-                    // the closing lines at the end run.
+                    // Answering No returns from the whole method, so none of the later steps
+                    // run; the clock stops and the buttons come back first.
                     if (MessageBox.Show("Hastalar Aktarılamadı Devam edilsin mi? \n\n" + er.Message, "Hata Oluştu", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                     {
+                        SayaciDurdur();
+                        btnAktar.Enabled = true;
+                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
                         return;
                     }
                 }
@@ -237,6 +246,9 @@ eczane
                             {
                                 mesajlar.Append("Hastalar:Hasta Kaydedilemedi;");
                                 DurumKaydet("Bitti");
+                                SayaciDurdur();
+                                btnAktar.Enabled = true;
+                                changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
                                 return;
                             }
 
@@ -744,6 +756,9 @@ from cari where tipi = 'ECZANE'");
                         if (MessageBox.Show("Reçeteleri Eczanemden Okuyamadım. Diğer işlemlere devam edilsin mi? \n\n" + er.Message,
                             "Hata", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                         {
+                            SayaciDurdur();
+                            btnAktar.Enabled = true;
+                            changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
                             return;
                         }
                     }

@@ -107,9 +107,14 @@ cross join GenelAyarlar
                 {
                     Result<System.Collections.Generic.List<Eczanem>> selectResult = Tools.Select<Eczanem>(conAlinan, sorgu.ToString());
                     // An empty source ends the whole transfer here, and none of the later parts
-                    // run.
+                    // run; the clock stops and the buttons come back.
                     if (selectResult.Data.Count == 0)
+                    {
+                        SayaciDurdur();
+                        btnAktar.Enabled = true;
+                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
                         return;
+                    }
                     Eczanem eczanem = selectResult.Data[0];
                     var result = Tools.Insert<Eczanem>(conVerilen, eczanem);
                     // The details are kept in Tools.Eczanem even when the insert fails.
@@ -168,6 +173,9 @@ cross join GenelAyarlar
                     // on to the next part.
                     if (MessageBox.Show("Hastalar Aktarılamadı Devam edilsin mi? \n\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
                     {
+                        SayaciDurdur();
+                        btnAktar.Enabled = true;
+                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
                         return;
                     }
                 }
@@ -235,6 +243,9 @@ cross join GenelAyarlar
                             {
                                 mesajlar.Append("Hastalar:Hasta Kaydedilemedi;");
                                 DurumKaydet("Bitti");
+                                SayaciDurdur();
+                                btnAktar.Enabled = true;
+                                changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
                                 return;
                             }
                         }
