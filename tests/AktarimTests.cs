@@ -310,5 +310,20 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
             Yesil(eczanem.chkFaturalariAl);
             Assert.Equal(1, ((NumericUpDown)eczanem.Controls.Find("nmrParcala", true)[0]).Value);
         }
+
+        [Fact]
+        public void Eczanem_EczanelerIlgiliBosVeyaSoyadiAdinIcinde()
+        {
+            EczanemAktar eczanem = Kontrol<EczanemAktar>("eczanemAktar1", "eczanem");
+            Veritabani.Calistir(eczanem.txtAlinanConnection.Text, "UPDATE cari SET ilgili = NULL WHERE id = 21; UPDATE cari SET ilgili = 'Ertan Er' WHERE id = 22");
+            Menu(eczanem, 1);
+            eczanem.chkEczaneleriAl.Checked = true;
+
+            Aktar(eczanem);
+
+            Yesil(eczanem.chkEczaneleriAl);
+            Assert.Equal(2, Say("Eczaneler"));
+            Assert.Equal(1, Say("Eczaneler", "EczaneEczaciAdi = 'Ertan' and EczaneEczaciSoyadi = 'Er'"));
+        }
     }
 }

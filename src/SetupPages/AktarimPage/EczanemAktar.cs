@@ -538,14 +538,13 @@ from cari where tipi = 'ECZANE'");
                 {
                     foreach (var eczane in eczaneler)
                     {
-                        // The last word of ilgili becomes the surname and is removed from the
-                        // name, so "A B C" gives "A B" and "C". Replace removes every occurrence,
-                        // so the same text inside the first name is removed too.
-                        string[] soyisim = eczane.EczaneEczaciAdi.Split(' ');
+                        // The last word of ilgili becomes the surname and is cut off the end of
+                        // the name, so "A B C" gives "A B" and "C". An empty ilgili stays as it is.
+                        string[] soyisim = (eczane.EczaneEczaciAdi ?? "").Split(' ');
                         if (soyisim.Length > 1)
                         {
                             eczane.EczaneEczaciSoyadi = soyisim[soyisim.Length - 1];
-                            eczane.EczaneEczaciAdi = eczane.EczaneEczaciAdi.Replace(eczane.EczaneEczaciSoyadi, "").Trim();
+                            eczane.EczaneEczaciAdi = eczane.EczaneEczaciAdi.Substring(0, eczane.EczaneEczaciAdi.Length - eczane.EczaneEczaciSoyadi.Length).Trim();
                         }
                         var insertRes = Tools.Insert<Eczaneler>(connection, eczane);
                         if (insertRes.State == ResultState.Success)
