@@ -256,5 +256,74 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
             }
             Assert.Equal(2, Say("Emanet", "EmanetUrunId > 0 and EmanetMusteriId in (2, 3)"));
         }
+
+        [Theory]
+        [InlineData("eczanemAktar1", "eczanem", null, "100.5")]
+        [InlineData("havanAktar1", "havan", "UPDATE vwVeresiyeListesiBakiye SET Alacagi = 59.5 WHERE IdMusteri = 1", "120.5")]
+        public void Borclar_VirgulluKulturdeTutarAyni(string ad, string kaynak, string kaynakSql, string tutar)
+        {
+            AktarimBase kontrol = Kontrol<AktarimBase>(ad, kaynak);
+            if (kaynakSql != null)
+                Veritabani.Calistir(kontrol.txtAlinanConnection.Text, kaynakSql);
+            Menu(kontrol, 1);
+            kontrol.chkHastalariAl.Checked = kontrol.chkBorclariAl.Checked = true;
+            // The transfer's thread takes the default culture; Turkish writes decimals with a comma.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                Aktar(kontrol);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+            }
+
+            Assert.Equal(1, Say("ParaYazma", "ParaTutar = " + tutar));
+            Assert.Equal(1, Say("Musteri", "MusteriNakitBorc = " + tutar));
+        }
+
+        [Fact]
+        public void Havan_StokHareketiYokkenStoklarSifirlanir()
+        {
+            HavanAktar havan = Kontrol<HavanAktar>("havanAktar1", "havan");
+            Veritabani.Calistir(havan.txtAlinanConnection.Text, "DELETE FROM UrunHareketleri");
+            Veritabani.Calistir(hedef, "UPDATE Urun SET UrunStokRaf = 5");
+            Menu(havan, 1);
+            havan.chkStoklariAl.Checked = true;
+
+            Aktar(havan);
+
+            Yesil(havan.chkStoklariAl);
+            Assert.Equal(0, Say("Urun", "UrunStokRaf <> 0"));
+        }
+
+        [Fact]
+        public void Eczanem_TekGunlukFaturaAraligi()
+        {
+            EczanemAktar eczanem = Kontrol<EczanemAktar>("eczanemAktar1", "eczanem");
+            Menu(eczanem, 1);
+            eczanem.chkFaturalariAl.Checked = true;
+            eczanem.FaturaBaslangic = eczanem.FaturaBitis = DateTime.Today;
+
+            Aktar(eczanem);
+
+            Yesil(eczanem.chkFaturalariAl);
+            Assert.Equal(1, ((NumericUpDown)eczanem.Controls.Find("nmrParcala", true)[0]).Value);
+        }
+
+        [Fact]
+        public void Eczanem_EczanelerIlgiliBosVeyaSoyadiAdinIcinde()
+        {
+            EczanemAktar eczanem = Kontrol<EczanemAktar>("eczanemAktar1", "eczanem");
+            Veritabani.Calistir(eczanem.txtAlinanConnection.Text, "UPDATE cari SET ilgili = NULL WHERE id = 21; UPDATE cari SET ilgili = 'Ertan Er' WHERE id = 22");
+            Menu(eczanem, 1);
+            eczanem.chkEczaneleriAl.Checked = true;
+
+            Aktar(eczanem);
+
+            Yesil(eczanem.chkEczaneleriAl);
+            Assert.Equal(2, Say("Eczaneler"));
+            Assert.Equal(1, Say("Eczaneler", "EczaneEczaciAdi = 'Ertan' and EczaneEczaciSoyadi = 'Er'"));
+        }
     }
 }

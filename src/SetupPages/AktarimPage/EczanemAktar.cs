@@ -122,9 +122,15 @@ eczane
                 try
                 {
                     var res = Tools.Select<Eczanem>(eEczanemCon, builder.ToString(), null, CommandType.Text);
-                    // With no row the whole method returns, so the later steps and the closing
-                    // lines at the end don't run.
-                    if (res.Data.Count == 0) return;
+                    // With no row the whole method returns, so the later steps don't run; the
+                    // clock stops and the buttons come back first.
+                    if (res.Data.Count == 0)
+                    {
+                        SayaciDurdur();
+                        btnAktar.Enabled = true;
+                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+                        return;
+                    }
 
                     var eczanem = res.Data[0];
                     Result hata = Tools.Insert<Eczanem>(connection, eczanem);
@@ -177,10 +183,13 @@ eczane
                 {
                     hata = true;
                     chkHastalariAl.ForeColor = Color.Red;
-                    // Answering No returns from the whole method, so none of the later steps or
-                    // the closing lines at the end run.
+                    // Answering No returns from the whole method, so none of the later steps
+                    // run; the clock stops and the buttons come back first.
                     if (MessageBox.Show("Hastalar Aktarılamadı Devam edilsin mi? \n\n" + er.Message, "Hata Oluştu", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                     {
+                        SayaciDurdur();
+                        btnAktar.Enabled = true;
+                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
                         return;
                     }
                 }
@@ -237,6 +246,9 @@ eczane
                             {
                                 mesajlar.Append("Hastalar:Hasta Kaydedilemedi;");
                                 DurumKaydet("Bitti");
+                                SayaciDurdur();
+                                btnAktar.Enabled = true;
+                                changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
                                 return;
                             }
 
@@ -327,7 +339,7 @@ eczane
                             iMusteriId = Musteri.MusteriId;
                         }
                         ParaYazma paraYazma = new ParaYazma();
-                        paraYazma.ParaTutar = Convert.ToDecimal(tutar);
+                        paraYazma.ParaTutar = tutarDeger;
                         paraYazma.ParaSilme = false;
                         paraYazma.ParaIlgiliTipi = 1;
                         paraYazma.ParaIlgiliId = iMusteriId;
@@ -526,14 +538,13 @@ from cari where tipi = 'ECZANE'");
                 {
                     foreach (var eczane in eczaneler)
                     {
-                        // The last word of ilgili becomes the surname and is removed from the
-                        // name, so "A B C" gives "A B" and "C". Replace removes every occurrence,
-                        // so the same text inside the first name is removed too.
-                        string[] soyisim = eczane.EczaneEczaciAdi.Split(' ');
+                        // The last word of ilgili becomes the surname and is cut off the end of
+                        // the name, so "A B C" gives "A B" and "C". An empty ilgili stays as it is.
+                        string[] soyisim = (eczane.EczaneEczaciAdi ?? "").Split(' ');
                         if (soyisim.Length > 1)
                         {
                             eczane.EczaneEczaciSoyadi = soyisim[soyisim.Length - 1];
-                            eczane.EczaneEczaciAdi = eczane.EczaneEczaciAdi.Replace(eczane.EczaneEczaciSoyadi, "").Trim();
+                            eczane.EczaneEczaciAdi = eczane.EczaneEczaciAdi.Substring(0, eczane.EczaneEczaciAdi.Length - eczane.EczaneEczaciSoyadi.Length).Trim();
                         }
                         var insertRes = Tools.Insert<Eczaneler>(connection, eczane);
                         if (insertRes.State == ResultState.Success)
@@ -744,6 +755,9 @@ from cari where tipi = 'ECZANE'");
                         if (MessageBox.Show("Reçeteleri Eczanemden Okuyamadım. Diğer işlemlere devam edilsin mi? \n\n" + er.Message,
                             "Hata", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                         {
+                            SayaciDurdur();
+                            btnAktar.Enabled = true;
+                            changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
                             return;
                         }
                     }
@@ -1205,7 +1219,7 @@ and r.silindi = 0
                         barkods.ForEach(new Action<EldenIlaclariEczanem>((x) => x.RIUrunId = urun.UrunId));
                     }
 
-                    tplEldenSay = tplEldenSay + eldenler.Count;
+                    tplEldenSay = tplEldenSay + eiList.Count;
                     lblToplam.Text = string.Format("Tpl Eldn Ilc({0}): {1}", FBit.ToString("dd.MM"), tplEldenSay);
                     foreach (var satisAna in eldenler)
                     {
@@ -1281,12 +1295,13 @@ and r.silindi = 0
 
                 // bol is the window length in days. Example: 90 days with nmrParcala 3 gives 30.
                 // With 10 days and nmrParcala 30 the division gives 0, so bol is forced to 1 and
-                // nmrParcala is rewritten to 10.
+                // nmrParcala is rewritten to 10 (to its minimum 1 for a range within one day), on
+                // the window's thread.
                 int bol = (int)Fark.TotalDays / (int)nmrParcala.Value;
                 if (bol <= 0)
                 {
                     bol = 1;
-                    nmrParcala.Value = (int)Fark.TotalDays;
+                    nmrParcala.PencereninIsParcaciginda(() => nmrParcala.Value = Math.Max((int)Fark.TotalDays, 1));
                 }
                 DateTime FBas;
                 DateTime FBit = FaturaBaslangic.AddDays(-1);
