@@ -256,5 +256,44 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
             }
             Assert.Equal(2, Say("Emanet", "EmanetUrunId > 0 and EmanetMusteriId in (2, 3)"));
         }
+
+        [Fact]
+        public void Tebeos_DoktorTablosuYokKirmizi_UrunuBilinmeyenRaftakiKarekodEmanetOlur()
+        {
+            TebeosAktar tebeos = Kontrol<TebeosAktar>("tebeosAktar1", "tebeos");
+            // No doctor table; a pack on the shelf and held for AHMET whose barcode the target has no product for.
+            Veritabani.Calistir(tebeos.txtAlinanConnection.Text, @"DROP TABLE DOKTOR;
+INSERT INTO KAREKOD_RAF VALUES ('08699990000015', '4820395599', '270131', 'PR2405', 5);
+INSERT INTO EMANET VALUES (4, 1, '2026-12-01 09:00:00');
+INSERT INTO KAREKOD_ISLEM VALUES (4, '01086999900000152148203955991727013110PR2405');");
+            tebeos.chkEmanetleriAl.Checked = false;
+            Aktar(tebeos);
+            Assert.Equal(Color.Red, tebeos.chkDoktorAl.ForeColor);
+            using (ToolsForm araclar = new ToolsForm())
+            {
+                araclar.Controls.Find("txtTebeos", true)[0].Text = tebeos.txtAlinanConnection.Text;
+                araclar.Controls.Find("txtSelravik", true)[0].Text = hedef;
+
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(araclar.Controls.Find("btnEmanetDuzelt", true)[0], new object[] { EventArgs.Empty });
+
+                Assert.Equal("KK(3 / 0) EM(3 / 0)", araclar.Controls.Find("lblTBSayi", true)[0].Text);
+            }
+            Assert.Equal(1, Say("Emanet e join Karekod k on k.KKId = e.EmanetKKId", "k.SN = '4820395599' and k.KKDurum = 7 and e.EmanetMusteriId = 1"));
+        }
+
+        [Fact]
+        public void Farmakom_KarekodsuzStokToplusuYazilamazsaKirmizi()
+        {
+            FarmakomAktar farmakom = Kontrol<FarmakomAktar>("farmakomAktar1", "farmakom");
+            CheckBox kksiz = (CheckBox)farmakom.Controls.Find("chkKKsizStokAl", true)[0];
+            Menu(farmakom, 1);
+            kksiz.Checked = true;
+            // The target has lost its barcode table, so the batch of stock updates fails.
+            Veritabani.Calistir(hedef, "DROP TABLE Barkod");
+
+            Aktar(farmakom);
+
+            Assert.Equal(Color.Red, kksiz.ForeColor);
+        }
     }
 }

@@ -109,7 +109,7 @@ namespace TalreTo.SetupPages.AktarimPage
                                     else if (useradlari.Length > 2)
                                     {
                                         eczanem.EczanemEczaciSoyadi = useradlari[useradlari.Length - 1];
-                                        eczanem.EczanemEczaciAdi = val.Replace(useradlari[useradlari.Length - 1], "").Trim();
+                                        eczanem.EczanemEczaciAdi = string.Join(" ", useradlari, 0, useradlari.Length - 1).Trim();
                                     }
                                     break;
                                 }
@@ -509,7 +509,7 @@ order by ParaTutar desc
                     {
                         chkStoklariAl.ForeColor = Color.Green;
                     }
-                    chkStoklariAl.Text = "Stk: " + lblSayi.Text;
+                    chkStoklariAl.Text = string.Format("Stk: ({0} / {1})", bsay, bhay);
                 }
                 else
                 {
@@ -582,11 +582,11 @@ order by ParaTutar desc
                     }
 
 
-                    // All updates go out as one batch. A result of -1 is taken as failure of the
-                    // whole step.
-                    var result = Tools.Execute(conn1, defaultCom.ToString());
+                    // All updates go out as one batch. A result of -999 is taken as failure of the
+                    // whole step; an empty batch is not sent.
+                    var result = defaultCom.Length > 0 ? Tools.Execute(conn1, defaultCom.ToString()) : 0;
 
-                    if (result != -1)
+                    if (result != -999)
                     {
                         chkKKsizStokAl.ForeColor = Color.Green;
                         chkKKsizStokAl.Text = string.Format("Fyt :({0})", bsay);
@@ -685,10 +685,9 @@ order by ParaTutar desc
                                 //Önce emanetle aktarım için bir emanet oluşturuyoruz
                                 var eman = emNnt;
                                 emNnt.EmanetKKId = kkres.KKId;
-                                // When no product matched the GTIN, KKUrunId has no value and
-                                // .Value throws. The catch below shows the message, and that row
-                                // counts as neither a success nor a failure.
-                                emNnt.EmanetUrunId = kkres.KKUrunId.Value;
+                                // When no product matched the GTIN, the held item is written
+                                // without a product.
+                                if (kkres.KKUrunId.HasValue) emNnt.EmanetUrunId = kkres.KKUrunId.Value;
                                 // Source patient numbers (HASTANO) are mapped to the new MusteriId
                                 // through musteris. When no patient matches, EmanetMusteriId keeps
                                 // whatever the row already held.
@@ -732,11 +731,10 @@ order by ParaTutar desc
 
                     }
 
-                    // The history batch result is not checked. The box turns green once the
-                    // held-item query has succeeded.
-                    Tools.Execute(conn1, akibetler.ToString());
+                    // The box turns red when the history batch fails.
+                    int akibetSonuc = akibetler.Length > 0 ? Tools.Execute(conn1, akibetler.ToString()) : 0;
                     chkEmanetleriAl.Text = "Emnt:" + lblSayi.Text;
-                    chkEmanetleriAl.ForeColor = Color.Green;
+                    chkEmanetleriAl.ForeColor = akibetSonuc != -999 ? Color.Green : Color.Red;
                 }
                 else
                 {

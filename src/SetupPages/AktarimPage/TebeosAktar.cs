@@ -208,8 +208,7 @@ left join SERVIS_USERS on depo.DEPO_ID = SERVIS_USERS.DEPO_ID where SIFRE is not
                 {
                     chkDepolariAl.ForeColor = Color.Red;
                 }
-                // This appends the counts a second time on top of the text set on success.
-                chkDepolariAl.Text += " " + lblSayi.Text;
+                chkDepolariAl.Text = $"Depo ({basarili} / {basarisiz})";
                 mesajlar.Append($"Depolar Alındı:({basarili}/{basarisiz}){DateTime.Now};");
                 DurumKaydet("Devam");
                 #endregion
@@ -345,6 +344,10 @@ SELECT
                     chkDoktorAl.ForeColor = Color.Green;
                     chkDoktorAl.Text = "Doktor:" + lblSayi.Text;
                 }
+                else
+                {
+                    chkDoktorAl.ForeColor = Color.Red;
+                }
                 mesajlar.Append($"Doktorlar Alındı:({basarili}/{basarisiz}){DateTime.Now};");
                 DurumKaydet("Devam");
                 #endregion
@@ -404,10 +407,10 @@ SELECT
                     mesajlar.Append($"Stoklar Alındı:({basarili}/{basarisiz}){DateTime.Now};");
                     DurumKaydet("Devam");
                     // Shelf stock of every product that has packs is reset to its pack count in
-                    // Karekod. This must run after all packs are inserted. The code treats -1 as a
-                    // failed update.
+                    // Karekod. This must run after all packs are inserted. Tools.Execute gives -999
+                    // for a failed update.
                     int affrows = Tools.Execute(yazilacakConnection, "update urun set UrunStokRaf=(select count(*) from Karekod where karekod.KKUrunId=urun.UrunId) where UrunId in(select distinct KKUrunId from Karekod)");
-                    if (affrows == -1)
+                    if (affrows == -999)
                     {
                         MessageBox.Show("Stok Adetlerini Güncelleyemedim. Programda karekoddan stok say yapılmalıdır.");
                     }
@@ -451,7 +454,7 @@ SELECT
                     #endregion
                     chkStoklariAl.Text = "Stk:" + lblSayi.Text;
                     chkStoklariAl.ForeColor = Color.Green;
-                    mesajlar.Append($"Barkodlular Alındı:({basarili}/{basarisiz}){DateTime.Now};");
+                    mesajlar.Append($"Barkodlular Alındı:({basarili2}/{basarisiz2}){DateTime.Now};");
                     DurumKaydet("Devam");
                 }
                 else
@@ -684,18 +687,19 @@ SELECT
                             }
                             catch (Exception exptn)
                             {
-                                // Failed rows are listed only when they carry a source patient id;
-                                // other failures are dropped silently.
+                                // A failed row is counted and listed; its customer is named when it
+                                // carries a source patient id.
+                                basarisizEm++;
+                                Musteri mus = null;
                                 if (tebeosHastaId.HasValue)
                                 {
                                     var musteriSonuc = tumMusteriler[tebeosHastaId.Value];
-                                    Musteri mus = null;
                                     if (musteriSonuc != null && musteriSonuc.Count > 0)
                                     {
                                         mus = musteriSonuc[0];
                                     }
-                                    dtEklenemeyenEmanet.Rows.Add(mus != null ? mus.MusteriAdi + " " + mus.MusteriSoyadi : "", urunBarkod != null ? urunBarkod.UrunAdi : "", barkod, karekod, islemTarihi, exptn.Message + ";StackTrace=" + exptn.StackTrace);
                                 }
+                                dtEklenemeyenEmanet.Rows.Add(mus != null ? mus.MusteriAdi + " " + mus.MusteriSoyadi : "", urunBarkod != null ? urunBarkod.UrunAdi : "", barkod, karekod, islemTarihi, exptn.Message + ";StackTrace=" + exptn.StackTrace);
                             }
 
                         }
