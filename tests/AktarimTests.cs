@@ -261,10 +261,11 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
         public void Tebeos_DoktorTablosuYokKirmizi_UrunuBilinmeyenRaftakiKarekodEmanetOlur()
         {
             TebeosAktar tebeos = Kontrol<TebeosAktar>("tebeosAktar1", "tebeos");
-            // No doctor table; a pack on the shelf and held for AHMET whose barcode the target has no product for.
+            // No doctor table; a pack on the shelf and held for AHMET whose barcode the target has no product for;
+            // a held item with no data matrix.
             Veritabani.Calistir(tebeos.txtAlinanConnection.Text, @"DROP TABLE DOKTOR;
 INSERT INTO KAREKOD_RAF VALUES ('08699990000015', '4820395599', '270131', 'PR2405', 5);
-INSERT INTO EMANET VALUES (4, 1, '2026-12-01 09:00:00');
+INSERT INTO EMANET VALUES (4, 1, '2026-12-01 09:00:00'), (5, 3, '2026-12-02 10:00:00');
 INSERT INTO KAREKOD_ISLEM VALUES (4, '01086999900000152148203955991727013110PR2405');");
             tebeos.chkEmanetleriAl.Checked = false;
             Aktar(tebeos);
@@ -276,7 +277,8 @@ INSERT INTO KAREKOD_ISLEM VALUES (4, '01086999900000152148203955991727013110PR24
 
                 typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(araclar.Controls.Find("btnEmanetDuzelt", true)[0], new object[] { EventArgs.Empty });
 
-                Assert.Equal("KK(3 / 0) EM(3 / 0)", araclar.Controls.Find("lblTBSayi", true)[0].Text);
+                Assert.Equal("KK(3 / 1) EM(3 / 0)", araclar.Controls.Find("lblTBSayi", true)[0].Text);
+                Application.OpenForms.OfType<ListForm>().Single().Close();
             }
             Assert.Equal(1, Say("Emanet e join Karekod k on k.KKId = e.EmanetKKId", "k.SN = '4820395599' and k.KKDurum = 7 and e.EmanetMusteriId = 1"));
         }

@@ -584,8 +584,8 @@ SELECT
                             {
                                 Karekod kareKod = null;
                                 bool kareKodExists = false;
-                                // A held item with no data matrix never gets kareKodExists, so it
-                                // is counted nowhere and not listed.
+                                // A held item with no data matrix, or whose pack cannot be written,
+                                // is counted as failed and listed.
                                 if (!string.IsNullOrEmpty(karekod))
                                 {
                                     kareKod = Yardimcilar.KarekodCozumle(karekod);
@@ -682,6 +682,11 @@ SELECT
                                         basarisizEm++;
                                         dtEklenemeyenEmanet.Rows.Add("Müşteri id:" + tebeosHastaId.ToString(), urunBarkod != null ? urunBarkod.UrunAdi : "", barkod, karekod, islemTarihi, "Müşteriler Listesinde Böyle bir müşteri yok");
                                     }
+                                }
+                                else
+                                {
+                                    basarisiz++;
+                                    dtEklenemeyenEmanet.Rows.Add("Müşteri id:" + tebeosHastaId.ToString(), urunBarkod != null ? urunBarkod.UrunAdi : "", barkod, karekod, islemTarihi, "Karekod yazılamadı");
                                 }
                                 lblSayi.Text = $"KK({basarili} / {basarisiz}) EM({basariliEm} / {basarisizEm})";
                             }
