@@ -284,18 +284,23 @@ INSERT INTO KAREKOD_ISLEM VALUES (4, '01086999900000152148203955991727013110PR24
         }
 
         [Fact]
-        public void Farmakom_KarekodsuzStokToplusuYazilamazsaKirmizi()
+        public void StokToplusuYazilamazsa_FarmakomVeTebeosKutusuKirmizi()
         {
             FarmakomAktar farmakom = Kontrol<FarmakomAktar>("farmakomAktar1", "farmakom");
             CheckBox kksiz = (CheckBox)farmakom.Controls.Find("chkKKsizStokAl", true)[0];
             Menu(farmakom, 1);
             kksiz.Checked = true;
-            // The target has lost its barcode table, so the batch of stock updates fails.
+            // The target has lost its barcode table, so the batches of stock updates by barcode fail.
             Veritabani.Calistir(hedef, "DROP TABLE Barkod");
 
             Aktar(farmakom);
+            TebeosAktar tebeos = Kontrol<TebeosAktar>("tebeosAktar1", "tebeos");
+            Menu(tebeos, 1);
+            tebeos.chkStoklariAl.Checked = true;
+            Aktar(tebeos);
 
             Assert.Equal(Color.Red, kksiz.ForeColor);
+            Assert.Equal(Color.Red, tebeos.chkStoklariAl.ForeColor);
         }
     }
 }

@@ -453,7 +453,8 @@ SELECT
                     int aff = Tools.Execute(yazilacakConnection, sbBarkodlariStokUpdate.ToString());
                     #endregion
                     chkStoklariAl.Text = "Stk:" + lblSayi.Text;
-                    chkStoklariAl.ForeColor = Color.Green;
+                    // The box turns red when the batch of barcode updates fails.
+                    chkStoklariAl.ForeColor = aff != -999 || sbBarkodlariStokUpdate.Length == 0 ? Color.Green : Color.Red;
                     mesajlar.Append($"Barkodlular Alındı:({basarili2}/{basarisiz2}){DateTime.Now};");
                     DurumKaydet("Devam");
                 }
