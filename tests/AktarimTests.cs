@@ -214,8 +214,11 @@ INSERT INTO SMSSirket (SMSSirketUserName, SMSSirketPassword) VALUES ('eczane', '
             Assert.Equal(0, Say("SMSSirket", "SMSSirketUserName <> '' or SMSSirketPassword <> ''"));
 
             kontrol.chkHastalarKalsin.Checked = false;
+            // A view is not truncated: every table is emptied without an error.
+            Veritabani.Calistir(hedef, "CREATE VIEW MusteriListesi AS SELECT MusteriAdi FROM Musteri");
             sifirla(DialogResult.Yes);
             Assert.Equal(0, Say("Musteri"));
+            Assert.EndsWith(" Hata:0", kontrol.lblSayi.Text);
             Assert.Empty(pencereler);
         }
 

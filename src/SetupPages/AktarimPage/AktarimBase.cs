@@ -210,8 +210,8 @@ namespace TalreTo.SetupPages.AktarimPage
                 lblToplam.Text = "Veritabanı Sıfırlanıyor";
                 //Önce Urun Tablosunda Stokları 0 yapıyorum
                 Tools.Execute(bc, "update Urun set UrunStokRaf=0, UrunStokDepo=0, UrunStokAcik=0, UrunRafSirasi=NULL, UrunRafID=null");
-                //tablolarin sadece adlarini cekiyorum
-                var dt = Tools.Select(bc, "select TABLE_NAME from INFORMATION_SCHEMA.TABLES where  TABLE_NAME <> 'sysdiagrams'  order by TABLE_NAME ");
+                //tablolarin sadece adlarini cekiyorum; views cannot be truncated, so only base tables are listed
+                var dt = Tools.Select(bc, "select TABLE_NAME from INFORMATION_SCHEMA.TABLES where TABLE_TYPE = 'BASE TABLE' and TABLE_NAME <> 'sysdiagrams'  order by TABLE_NAME ");
                 //tabloadlarini dolasiyorum
                 if (dt.Rows.Count == 0)
                 {
