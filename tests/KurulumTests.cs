@@ -163,8 +163,8 @@ namespace TalreTo.Tests
         [Theory]
         // The program's archive cannot be unpacked: the install stops after saying so.
         [InlineData(true, "SetupDirectory", "selravikeczane.exe", "Zip Dosyası Açılamadı", false)]
-        // The database backup cannot be saved: the question about it comes up and the install stops.
-        [InlineData(false, "TempPath", "Selravik_bak.zip", "Veritabanı İndirilirken", false)]
+        // The database backup cannot be saved: the question about it comes up, and Yes goes on.
+        [InlineData(false, "TempPath", "Selravik_bak.zip", "Veritabanı İndirilirken", true)]
         // The backup cannot be unpacked, so its restore fails: that is asked about too.
         [InlineData(false, "BakDirectory", "selravik.bak", "Yedek Yüklenirken", true)]
         public void Kurulum_BasarisizAdimHataOlarakGorunur(bool terminal, string klasor, string dosya, string pencere, bool tamamlanir)

@@ -206,7 +206,6 @@ namespace TalreTo.SetupPages
                     AddEvent("Veritabanı", "İndirilirken Bir hata oluştu.", "Hata", Color.IndianRed);
                     if (MessageBox.Show("Veritabanı İndirilirken !! Devam Edilsin mi? Hata Mesajı:\n" + x.Message, "Hata", MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.No)
                         Environment.Exit(0);
-                    return;
                 }
                 #region Veritabanı Açma ve Kurma
                 AddEvent("Veritabanı", "Zip dosyası Açılıyor..", "Başladı", Color.LightGreen);
