@@ -172,8 +172,8 @@ namespace TalreTo
 
         /// <summary>
         /// The first non-empty download is cached. An empty result falls back to the built-in list
-        /// and is retried on the next read. Downloaded names are lower-cased, but the fallback is
-        /// returned as written, including entries such as "kdV".
+        /// and is retried on the next read. Downloaded names are lower-cased; the fallback is written
+        /// in lower case, as the reset compares it with the lower-cased table name.
         /// </summary>
         public static string[] TemizlikteKalacakTablolar
         {
@@ -214,14 +214,14 @@ namespace TalreTo
 "etkenmaddebirimleri",
 "etkin",
 "etkinmadde",
-"faturaYazdirmaolculeri",
+"faturayazdirmaolculeri",
 "firma",
 "guncelleme",
 "guncellemekontrol",
 "hastane",
 "ıcd",
 "kapsam",
-"kdV",
+"kdv",
 "kullanim",
 "majistralambalajturu",
 "majistralboyut",
@@ -250,8 +250,8 @@ namespace TalreTo
 "urunetkenmadde",
 "uruntip",
 "vrsnlr",
-"Yakinlikturu",
-"Yaziparametreleri",
+"yakinlikturu",
+"yaziparametreleri",
 "umt",
 "umtbrans",
 "umtfarmasotik",
