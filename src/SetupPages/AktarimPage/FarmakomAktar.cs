@@ -754,6 +754,7 @@ order by ParaTutar desc
             DurumKaydet("Tamamlandı");
             if (changeButtonState != null)
                 changeButtonState(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+            SayaciDurdur();
             btnAktar.Enabled = true;
         }
         protected override void Dispose(bool disposing)
