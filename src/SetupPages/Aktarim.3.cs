@@ -43,13 +43,7 @@ namespace TalreTo.SetupPages
                     string m = "0" + sw.Elapsed.Minutes.ToString();
                     string s = "0" + sw.Elapsed.Seconds.ToString();
                     lblTebeosZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
-                    // The clock stops with the transfer thread.
-                    if (!myThread.IsAlive)
-                    {
-                        sw.Stop();
-                        timer.Stop();
-                        timer.Dispose();
-                    }
+                    SaatiDurdur(myThread, timer);
                 };
                 // All setup buttons stay disabled until the end of TebeosAktarimProcess re-enables
                 // them.
@@ -900,12 +894,7 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                     string m = "0" + sw.Elapsed.Minutes.ToString();
                     string s = "0" + sw.Elapsed.Seconds.ToString();
                     lblFMZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
-                    if (!myThread.IsAlive)
-                    {
-                        sw.Stop();
-                        timer.Stop();
-                        timer.Dispose();
-                    }
+                    SaatiDurdur(myThread, timer);
                 };
                 ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
                 myThread.Start();

@@ -565,13 +565,7 @@ order by ParaTutar desc
 
 
                 lblEBSure.Text = (h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2));
-                // The clock stops with the transfer thread.
-                if (!eBilgiAktar.IsAlive)
-                {
-                    sw.Stop();
-                    t.Stop();
-                    t.Dispose();
-                }
+                SaatiDurdur(eBilgiAktar, t);
             };
 
 

@@ -272,6 +272,20 @@ namespace TalreTo.SetupPages
             }
         }
 
+        /// <summary>
+        /// Called on each tick of a tab's clock: once the tab's transfer thread has ended, the stopwatch
+        /// and the timer stop and the timer is disposed.
+        /// </summary>
+        private void SaatiDurdur(Thread aktarim, System.Windows.Forms.Timer saat)
+        {
+            if (!aktarim.IsAlive)
+            {
+                sw.Stop();
+                saat.Stop();
+                saat.Dispose();
+            }
+        }
+
         private void btnEczanemAktar_Click(object sender, EventArgs e)
         {
             Thread t = new Thread(eczanemAktar1.EczanemAktarimProcess);
@@ -289,13 +303,7 @@ namespace TalreTo.SetupPages
                 // "12". TimeSpan.Hours stays below 24, so whole days are not shown.
                 string s = "0" + sw.Elapsed.Hours.ToString(), m = "0" + sw.Elapsed.Minutes.ToString(), ss = "0" + sw.Elapsed.Seconds.ToString();
                 lblZaman.Text = s.Substring(s.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + ss.Substring(ss.Length - 2, 2);
-                // The clock stops with the import thread.
-                if (!t.IsAlive)
-                {
-                    sw.Stop();
-                    tmr.Stop();
-                    tmr.Dispose();
-                }
+                SaatiDurdur(t, tmr);
             };
             // All setup buttons stay disabled while the import runs. Calistir re-enables only the
             // Previous button.

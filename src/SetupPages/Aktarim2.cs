@@ -665,13 +665,7 @@ where UrunStokRaf is not null
                 var m = "0" + sw.Elapsed.Minutes.ToString();
                 var s = "0" + sw.Elapsed.Seconds.ToString();
                 lblHVZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
-                // The clock stops with the import thread.
-                if (!t.IsAlive)
-                {
-                    sw.Stop();
-                    timerHavan.Stop();
-                    timerHavan.Dispose();
-                }
+                SaatiDurdur(t, timerHavan);
             };
             // All setup buttons are disabled but kept visible during the import.
             ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });

@@ -312,6 +312,16 @@ namespace TalreTo.SetupPages.AktarimPage
             t1.Stop();
         }
         /// <summary>
+        /// Where a run ends, at its end or early: the clock stops and the Aktar button and the wizard's
+        /// buttons come back.
+        /// </summary>
+        protected void DugmeleriGeriVer()
+        {
+            SayaciDurdur();
+            btnAktar.Enabled = true;
+            changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+        }
+        /// <summary>
         /// Forwards to the protected field so derived pages can raise it.
         /// </summary>
         public event ChangeButtonStateHandler ChangeButtonState

@@ -126,9 +126,7 @@ eczane
                     // clock stops and the buttons come back first.
                     if (res.Data.Count == 0)
                     {
-                        SayaciDurdur();
-                        btnAktar.Enabled = true;
-                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+                        DugmeleriGeriVer();
                         return;
                     }
 
@@ -187,9 +185,7 @@ eczane
                     // run; the clock stops and the buttons come back first.
                     if (MessageBox.Show("Hastalar Aktarılamadı Devam edilsin mi? \n\n" + er.Message, "Hata Oluştu", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                     {
-                        SayaciDurdur();
-                        btnAktar.Enabled = true;
-                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+                        DugmeleriGeriVer();
                         return;
                     }
                 }
@@ -246,9 +242,7 @@ eczane
                             {
                                 mesajlar.Append("Hastalar:Hasta Kaydedilemedi;");
                                 DurumKaydet("Bitti");
-                                SayaciDurdur();
-                                btnAktar.Enabled = true;
-                                changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+                                DugmeleriGeriVer();
                                 return;
                             }
 
@@ -755,9 +749,7 @@ from cari where tipi = 'ECZANE'");
                         if (MessageBox.Show("Reçeteleri Eczanemden Okuyamadım. Diğer işlemlere devam edilsin mi? \n\n" + er.Message,
                             "Hata", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                         {
-                            SayaciDurdur();
-                            btnAktar.Enabled = true;
-                            changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+                            DugmeleriGeriVer();
                             return;
                         }
                     }
@@ -1754,9 +1746,7 @@ and r.silindi = 0
 
             // Runs on every pass, whichever steps were checked.
             EmanetAdetDuzelt(connection);
-            SayaciDurdur();
-            btnAktar.Enabled = true;
-            changeButtonState?.Invoke(SetupButtons.All, new ButtonState() { Enable = true, Visible = true });
+            DugmeleriGeriVer();
             mesajlar.Append(String.Format("{0}", DateTime.Now));
             DurumKaydet("Bitti");
         }

@@ -110,9 +110,7 @@ cross join GenelAyarlar
                     // run; the clock stops and the buttons come back.
                     if (selectResult.Data.Count == 0)
                     {
-                        SayaciDurdur();
-                        btnAktar.Enabled = true;
-                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+                        DugmeleriGeriVer();
                         return;
                     }
                     Eczanem eczanem = selectResult.Data[0];
@@ -173,9 +171,7 @@ cross join GenelAyarlar
                     // on to the next part.
                     if (MessageBox.Show("Hastalar Aktarılamadı Devam edilsin mi? \n\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
                     {
-                        SayaciDurdur();
-                        btnAktar.Enabled = true;
-                        changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+                        DugmeleriGeriVer();
                         return;
                     }
                 }
@@ -243,9 +239,7 @@ cross join GenelAyarlar
                             {
                                 mesajlar.Append("Hastalar:Hasta Kaydedilemedi;");
                                 DurumKaydet("Bitti");
-                                SayaciDurdur();
-                                btnAktar.Enabled = true;
-                                changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+                                DugmeleriGeriVer();
                                 return;
                             }
                         }
@@ -728,9 +722,7 @@ where UrunStokRaf is not null
             }
             // As in the other transfers: the deposit counts, then the clock stops and the buttons come back.
             EmanetAdetDuzelt(conVerilen);
-            SayaciDurdur();
-            btnAktar.Enabled = true;
-            changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+            DugmeleriGeriVer();
         }
     }
 }

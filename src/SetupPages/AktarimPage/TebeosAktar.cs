@@ -472,9 +472,7 @@ SELECT
             EmanetAdetDuzelt(yazilacakConnection);
             lblSayi.Text = "";
             lblToplam.Text = "";
-            SayaciDurdur();
-            btnAktar.Enabled = true;
-            changeButtonState?.Invoke(SetupButtons.All, new ButtonState { Enable = true, Visible = true });
+            DugmeleriGeriVer();
             // Recorded last, after buttons are restored, so "Tamamlandı" marks the whole run as
             // finished.
             DurumKaydet($"Tamamlandı");
