@@ -1,4 +1,4 @@
--- Sample Eczanem source database (Aktarim.2.cs, Sorgu.cs). Dates fall in Oct-Nov 2026.
+-- Sample Eczanem source database (EczanemAktar.cs, Sorgu.cs). Dates fall in Oct-Nov 2026.
 CREATE TABLE its (ecz_kodu varchar(13), user_name varchar(50), password varchar(50));
 CREATE TABLE eczane (eczane_adi nvarchar(100), eczaci_adi nvarchar(100), tc_kimlik varchar(11), sgk_kul varchar(50), sgk_sifre1 varchar(50), adres_1 nvarchar(100), adres_2 nvarchar(100), ilce nvarchar(50), sehir nvarchar(50), telefon_1 varchar(20), telefon_2 varchar(20), cep_tel varchar(20), faks varchar(20), sicil_no varchar(20), vergi_Daire nvarchar(50), vergi_no varchar(20));
 CREATE TABLE hasta (id int PRIMARY KEY, tc_kimlik_no varchar(11), hasta_adi nvarchar(50), hasta_soyadi nvarchar(50), hasta_adi_soyadi nvarchar(100), adres_1 nvarchar(100), adres_2 nvarchar(100), ev_tel varchar(20), is_tel varchar(20), cep_tel_1 varchar(20), dogum_tarihi datetime, grup_id int);
