@@ -157,7 +157,7 @@ namespace TalreTo
 		bool Previous();
 	}
 
-	public delegate void ProgressEventHandler(ProgressChagneEventArgs e);
+	public delegate void ProgressEventHandler(ProgressChangeEventArgs e);
 
 	public enum ResultState
 	{

@@ -23,7 +23,7 @@ namespace TalreTo
         public bool Visible { get; set; } = true;
     }
 
-    public class ProgressChagneEventArgs : EventArgs
+    public class ProgressChangeEventArgs : EventArgs
     {
     }
 

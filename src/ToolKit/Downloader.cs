@@ -20,7 +20,7 @@ namespace ToolKit
             }
             if (progress != null)
             {
-                progress(new ProgressChagneEventArgs());
+                progress(new ProgressChangeEventArgs());
             }
         }
 
