@@ -232,7 +232,7 @@ namespace TalreTo.Tests
                 // Answers the date dialog while it is shown modally.
                 zamanlayici.Tick += (s, e) =>
                 {
-                    foreach (TarihSecimcs pencere in Application.OpenForms.OfType<TarihSecimcs>().ToArray())
+                    foreach (TarihSecimi pencere in Application.OpenForms.OfType<TarihSecimi>().ToArray())
                     {
                         acilanlar.Add(pencere.Text);
                         pencere.Baslangic.Value = new DateTime(2026, 10, 1);

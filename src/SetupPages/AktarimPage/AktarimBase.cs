@@ -346,7 +346,7 @@ namespace TalreTo.SetupPages.AktarimPage
             if (SetupVariables.CtrlBasili && SetupVariables.Yonetici)
             {
                 SetupVariables.CtrlBasili = false;
-                TarihSecimcs tarihsec = new TarihSecimcs();
+                TarihSecimi tarihsec = new TarihSecimi();
                 tarihsec.Text = "Reçete Aktarım Tarih Seç";
                 tarihsec.Baslangic.Value = ReceteBaslangic;
                 tarihsec.Bitis.Value = ReceteBitis;
@@ -364,7 +364,7 @@ namespace TalreTo.SetupPages.AktarimPage
             if (SetupVariables.CtrlBasili && SetupVariables.Yonetici)
             {
                 SetupVariables.CtrlBasili = false;
-                TarihSecimcs tarihsec = new TarihSecimcs();
+                TarihSecimi tarihsec = new TarihSecimi();
                 tarihsec.Text = "Fatura Aktarım Tarih Seç";
                 tarihsec.Baslangic.Value = FaturaBaslangic;
                 tarihsec.Bitis.Value = FaturaBitis;

@@ -1,6 +1,6 @@
 namespace TalreTo
 {
-    partial class TarihSecimcs
+    partial class TarihSecimi
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -81,7 +81,7 @@ namespace TalreTo
             this.btnIptal.Text = "İptal";
             this.btnIptal.UseVisualStyleBackColor = true;
             // 
-            // TarihSecimcs
+            // TarihSecimi
             // 
             this.AcceptButton = this.btnTamam;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -97,7 +97,7 @@ namespace TalreTo
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "TarihSecimcs";
+            this.Name = "TarihSecimi";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Tarih Seçimi";
             this.ResumeLayout(false);

@@ -5,9 +5,9 @@ namespace TalreTo
     /// <summary>
     /// Dialog for picking a start and an end date.
     /// </summary>
-    public partial class TarihSecimcs : Form
+    public partial class TarihSecimi : Form
     {
-        public TarihSecimcs()
+        public TarihSecimi()
         {
             InitializeComponent();
         }
