@@ -112,7 +112,7 @@ namespace TalreTo
         public static string MainPcName { get; set; }
         public static int SetupType { get; set; }
 
-        public static string ExtracthPath { get { return TempPath + @"exPath\"; } }
+        public static string ExtractPath { get { return TempPath + @"exPath\"; } }
         #region Growth
         /// <summary>
         /// Returns the "eczanes" connection string from the installed config file. It returns an

@@ -62,8 +62,8 @@ namespace TalreTo.SetupPages
             if (!Directory.Exists(SetupVariables.SetupDirectory))
                 Directory.CreateDirectory(SetupVariables.SetupDirectory);
 
-            if (!Directory.Exists(SetupVariables.ExtracthPath))
-                Directory.CreateDirectory(SetupVariables.ExtracthPath);
+            if (!Directory.Exists(SetupVariables.ExtractPath))
+                Directory.CreateDirectory(SetupVariables.ExtractPath);
             #endregion
             SetupFrameworks();
 
@@ -140,7 +140,7 @@ namespace TalreTo.SetupPages
 
                         }
                     }
-                    string ecsPath = SetupVariables.ExtracthPath;
+                    string ecsPath = SetupVariables.ExtractPath;
 
                     if (!Directory.Exists(ecsPath))
                         Directory.CreateDirectory(ecsPath);
@@ -609,7 +609,7 @@ namespace TalreTo.SetupPages
                 try
                 {
                     AddEvent(vertext, " Zipten Çıkarılıyor", "Başlangıç", Color.LightGreen);
-                    ToolKit.Downloader.UnZipFiles(SetupVariables.TempPath + filename, SetupVariables.ExtracthPath);
+                    ToolKit.Downloader.UnZipFiles(SetupVariables.TempPath + filename, SetupVariables.ExtractPath);
                     AddEvent(vertext, "Zipten Çıktı", "Tamamlandı", Color.LightGreen);
                 }
                 catch (Exception ex)
@@ -620,7 +620,7 @@ namespace TalreTo.SetupPages
                 {
                     AddEvent(vertext, "Kuruluyor", "Başlangıç", Color.LightGreen);
                     Process p = new Process();
-                    p.StartInfo.FileName = SetupVariables.ExtracthPath + exename;
+                    p.StartInfo.FileName = SetupVariables.ExtractPath + exename;
                     p.StartInfo.Verb = "runas";
                     p.Start();
                     p.WaitForExit();
@@ -662,7 +662,7 @@ namespace TalreTo.SetupPages
                 try
                 {
                     AddEvent(vertext, " Zipten Çıkarılıyor", "Başlangıç", Color.LightGreen);
-                    ToolKit.Downloader.UnZipFiles(SetupVariables.TempPath + filename, SetupVariables.ExtracthPath);
+                    ToolKit.Downloader.UnZipFiles(SetupVariables.TempPath + filename, SetupVariables.ExtractPath);
                     AddEvent(vertext, "Zipten Çıktı", "Tamamlandı", Color.LightGreen);
                 }
                 catch (Exception ex)
@@ -673,7 +673,7 @@ namespace TalreTo.SetupPages
                 {
                     AddEvent(vertext, "Kuruluyor", "Başlangıç", Color.LightGreen);
                     Process p = new Process();
-                    p.StartInfo.FileName = SetupVariables.ExtracthPath + exename;
+                    p.StartInfo.FileName = SetupVariables.ExtractPath + exename;
                     p.StartInfo.Verb = "runas";
                     p.Start();
                     p.WaitForExit();
