@@ -182,7 +182,7 @@ namespace TalreTo
 	public enum TableType
 	{
 		PrimaryTable = 0,
-		CompositTable = 1,
+		CompositeTable = 1,
 		BusinessEntityTable = 2,
 	}
 

@@ -702,7 +702,7 @@ namespace TalreTo
 		
 	}
 	
-	[Table(TableName = "DoktorBrans", TableType = TableType.CompositTable)]
+	[Table(TableName = "DoktorBrans", TableType = TableType.CompositeTable)]
 	public class DoktorBrans
 	{
 		public Int32 DoktorBransDoktorId
@@ -719,7 +719,7 @@ namespace TalreTo
 		
 	}
 	
-	[Table(TableName = "DoktorSertifika", TableType = TableType.CompositTable)]
+	[Table(TableName = "DoktorSertifika", TableType = TableType.CompositeTable)]
 	public class DoktorSertifika
 	{
 		public Int32 DoktorSertifikaDoktorId
