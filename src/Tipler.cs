@@ -44,7 +44,7 @@ namespace TalreTo
     {
         public enum AkibetKararTipi { Emanet = (int)Enums.AkibetIlgiliTipi.EmanetAna, }
 
-        public enum AkibeTipi { Iade = (int)Enums.akibettipi.MalIade, }
+        public enum AkibetTipi { Iade = (int)Enums.akibettipi.MalIade, }
     }
 }
 

@@ -509,7 +509,7 @@ order by ParaTutar desc
                                 // Akibet rows are collected and sent as one batch after the loop.
                                 // The date is written as yyyy-MM-dd so the literal does not depend
                                 // on culture.
-                                sb.AppendFormat("insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}'); ", karekod.KKId, (byte)MyEnums.AkibetKararTipi.Emanet, emanet.EmanetMusteriId, (byte)MyEnums.AkibeTipi.Iade, emanet.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
+                                sb.AppendFormat("insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}'); ", karekod.KKId, (byte)MyEnums.AkibetKararTipi.Emanet, emanet.EmanetMusteriId, (byte)MyEnums.AkibetTipi.Iade, emanet.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
                                 sayac++;
                             }
                             else
