@@ -267,7 +267,7 @@ namespace TalreTo
 "umtsutrapor",
 "umtsutreceteteshis",
 "umtsuttesis",
-"umttakipYontem",
+"umttakipyontem",
 "umttesis",
 "umturunmesaj",
 "umturunozeldurum",
