@@ -56,7 +56,7 @@ namespace TalreTo
         /// All three radio buttons share this handler, so it also runs for the button losing its
         /// check. Each branch reads the current Checked state, not the sender.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void KurulumTipi_CheckedChanged(object sender, EventArgs e)
         {
             if (rdbAnaMakine.Checked)
             {
@@ -248,7 +248,7 @@ namespace TalreTo
             this.rdbAnaMakine.TabIndex = 5;
             this.rdbAnaMakine.Text = "Ana Makine Kuracağım";
             this.rdbAnaMakine.UseVisualStyleBackColor = true;
-            this.rdbAnaMakine.CheckedChanged += new EventHandler(this.radioButton1_CheckedChanged);
+            this.rdbAnaMakine.CheckedChanged += new EventHandler(this.KurulumTipi_CheckedChanged);
             // 
             // rdbTerminal
             // 
@@ -263,7 +263,7 @@ namespace TalreTo
             this.rdbTerminal.TabStop = true;
             this.rdbTerminal.Text = "Terminal Kuracağım";
             this.rdbTerminal.UseVisualStyleBackColor = true;
-            this.rdbTerminal.CheckedChanged += new EventHandler(this.radioButton1_CheckedChanged);
+            this.rdbTerminal.CheckedChanged += new EventHandler(this.KurulumTipi_CheckedChanged);
             // 
             // label1
             // 
@@ -300,7 +300,7 @@ namespace TalreTo
             this.rdbData.TabIndex = 5;
             this.rdbData.Text = "Datalarımı Aktaracağım";
             this.rdbData.UseVisualStyleBackColor = true;
-            this.rdbData.CheckedChanged += new EventHandler(this.radioButton1_CheckedChanged);
+            this.rdbData.CheckedChanged += new EventHandler(this.KurulumTipi_CheckedChanged);
             // 
             // label3
             // 
