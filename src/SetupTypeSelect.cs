@@ -189,7 +189,7 @@ namespace TalreTo
         private void SetupTypeSelect_Load(object sender, EventArgs e)
         {
             // Appends to any existing subscribers rather than replacing them.
-            SetupVariables.YoneticiChanged = (Action<bool>)Delegate.Combine(SetupVariables.YoneticiChanged, new Action<bool>(YoneticiGirisYapti));
+            SetupVariables.YoneticiChanged += YoneticiGirisYapti;
         }
 
         /// <summary>
