@@ -51,7 +51,7 @@ namespace TalreTo
 
         public event SetupTypeSelectionChangedEventHandler SelectionChanged;
 
-        #region Growth
+        #region Kurulum tipi seçimi
         /// <summary>
         /// All three radio buttons share this handler, so it also runs for the button losing its
         /// check. Each branch reads the current Checked state, not the sender.

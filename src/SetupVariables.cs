@@ -113,7 +113,7 @@ namespace TalreTo
         public static int SetupType { get; set; }
 
         public static string ExtractPath { get { return TempPath + @"exPath\"; } }
-        #region Growth
+        #region Bağlantılar
         /// <summary>
         /// Returns the "eczanes" connection string from the installed config file. It returns an
         /// empty string when the file is absent or no entry matches.
