@@ -31,7 +31,7 @@ namespace TalreTo
         /// Shared by both connection textboxes, so it edits whichever box raised the click.
         /// Cancelling the dialog leaves the text unchanged.
         /// </summary>
-        private void txtTebeos_MouseClick(object sender, MouseEventArgs e)
+        private void txtBaglanti_MouseClick(object sender, MouseEventArgs e)
         {
             TextBox txt = (TextBox)sender;
             ConnectionForm cf = new ConnectionForm();
@@ -62,11 +62,11 @@ namespace TalreTo
         {
 
             
-            SqlConnection conB = new SqlConnection(txtSelravik.Text);
-            SqlConnection conT = new SqlConnection(txtTebeos.Text);
+            SqlConnection conSelravik = new SqlConnection(txtSelravik.Text);
+            SqlConnection conTebeos = new SqlConnection(txtTebeos.Text);
             // The Tebeos transfer's held-item step, on this thread, its counts in this tab's labels.
             TebeosAktar tebeos = new TebeosAktar();
-            tebeos.EmanetleriAl(conT, conB, tebeos.UrunBarkodIndeksi(conB), new AList<Musteri, int>("MusteriMerkezId"), lblTBSayi, lblTBToplam);
+            tebeos.EmanetleriAl(conTebeos, conSelravik, tebeos.UrunBarkodIndeksi(conSelravik), new AList<Musteri, int>("MusteriMerkezId"), lblTBSayi, lblTBToplam);
         }
 
         private TabPage tabPage4;
@@ -254,7 +254,7 @@ namespace TalreTo
             txtTebeos.Size = new Size(815, 27);
             txtTebeos.TabIndex = 2;
             txtTebeos.Text = "Server=.\\BOTANIKSQL;Database=Tebeos;Integrated Security=true;Min Pool Size = 0;Max Pool Size=200\r\n\r\n";
-            txtTebeos.MouseClick += txtTebeos_MouseClick;
+            txtTebeos.MouseClick += txtBaglanti_MouseClick;
             // 
             // txtSelravik
             // 
@@ -265,7 +265,7 @@ namespace TalreTo
             txtSelravik.Size = new Size(815, 27);
             txtSelravik.TabIndex = 2;
             txtSelravik.Text = "Server=.\\BOTANIKSQL;Database=eczane;Integrated Security=true;Min Pool Size = 0;Max Pool Size=200\r\n\r\n";
-            txtSelravik.MouseClick += txtTebeos_MouseClick;
+            txtSelravik.MouseClick += txtBaglanti_MouseClick;
             // 
             // lblTBToplam
             // 
