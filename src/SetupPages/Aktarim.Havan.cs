@@ -557,7 +557,7 @@ where UrunStokRaf is not null
                             kk.SN = RowToString(item, "SN");
                             kk.BN = RowToString(item, "BN").ToString();
                             kk.XD = RowToString(item, "XD");
-                            kk.KKDurum = 7;
+                            kk.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
                             if (!String.IsNullOrEmpty(kk.GTIN))
                             {
                                 // Uses the index built at the start of the run, before any reset.
@@ -610,9 +610,9 @@ where UrunStokRaf is not null
                         if (emanet.EmanetKKId > 0)
                         {
                             var ackayit = new Akibet();
-                            ackayit.AkibetIlgiliTipi = 4;
+                            ackayit.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.EmanetAna;
                             ackayit.AkibetTarihi = emanet.EmanetIslemTarihi;
-                            ackayit.AkibetTipi = 13;
+                            ackayit.AkibetTipi = (byte)Enums.akibettipi.EmanetVerme;
                             // Uses the EmanetId of the last insert in the loop above.
                             ackayit.AkibetIlgiliId = emanet.EmanetId;
                             ackayit.AkibetKKId = emanet.EmanetKKId;

@@ -1639,7 +1639,7 @@ and r.silindi = 0
                             karekod.GTIN = RowToString(dr, "GTIN");
                             karekod.SN = RowToString(dr, "SN");
                             karekod.BN = RowToString(dr, "BN").ToString();
-                            karekod.KKDurum = 7;
+                            karekod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
                             string yil = RowToString(dr, "XD");
                             // Uses the same day-month-year layout as the invoice codes, with
                             // 0-based substrings. "31.12.2025" becomes "251231". A value shorter
@@ -1709,9 +1709,9 @@ and r.silindi = 0
                         if (emanet.EmanetKKId > 0)
                         {
                             Akibet ak = new Akibet();
-                            ak.AkibetIlgiliTipi = 4;
+                            ak.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.EmanetAna;
                             ak.AkibetTarihi = emanet.EmanetIslemTarihi;
-                            ak.AkibetTipi = 13;
+                            ak.AkibetTipi = (byte)Enums.akibettipi.EmanetVerme;
                             ak.AkibetIlgiliId = emanet.EmanetId;
                             ak.AkibetKKId = emanet.EmanetKKId;
                             Tools.Insert<Akibet>(connection, ak);

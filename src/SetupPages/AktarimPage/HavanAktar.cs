@@ -638,7 +638,7 @@ where UrunStokRaf is not null
                             karekod.SN = RowToString(item, "SN");
                             karekod.BN = RowToString(item, "BN");
                             karekod.XD = RowToString(item, "XD");
-                            karekod.KKDurum = 7;
+                            karekod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
 
                             if (!string.IsNullOrEmpty(karekod.GTIN))
                             {
@@ -698,9 +698,9 @@ where UrunStokRaf is not null
                         {
                             Akibet akibet = new Akibet();
 
-                            akibet.AkibetIlgiliTipi = 4;
+                            akibet.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.EmanetAna;
                             akibet.AkibetTarihi = emanet.EmanetIslemTarihi;
-                            akibet.AkibetTipi = 13;
+                            akibet.AkibetTipi = (byte)Enums.akibettipi.EmanetVerme;
                             akibet.AkibetIlgiliId = emanet.EmanetId;
                             akibet.AkibetKKId = emanet.EmanetKKId;
 

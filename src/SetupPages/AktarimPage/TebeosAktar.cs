@@ -590,17 +590,17 @@ SELECT
                                     kareKod = Yardimcilar.KarekodCozumle(karekod);
                                     var sonuc = Tools.Select<Karekod>(yazilacakConnection, $"select * from KAREKOD where GTIN='{SqlKacis(kareKod.GTIN)}' AND SN='{SqlKacis(kareKod.SN)}' AND XD='{SqlKacis(kareKod.XD)}' and BN='{SqlKacis(kareKod.BN)}'");
 
-                                    // Status 7 marks the pack as held for a patient; a new row
+                                    // EmanetVerildi marks the pack as held for a patient; a new row
                                     // gets the product of its barcode.
-                                    kareKod.KKDurum = 7;
+                                    kareKod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
                                     kareKod.KKUrunId = urunBarkod?.UrunId;
                                     // If the pack was already copied by the stock step, the
-                                    // existing row is reused and its status is switched to 7
+                                    // existing row is reused and its status is switched to EmanetVerildi
                                     // instead of inserting a duplicate.
                                     if (sonuc.State == ResultState.Success && sonuc.Data != null && sonuc.Data.Count > 0)
                                     {
                                         kareKod = sonuc.Data[0];
-                                        kareKod.KKDurum = 7;
+                                        kareKod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
                                         var sonucStokUp = Tools.Execute(yazilacakConnection, $"UPDATE KAREKOD SET KKDurum={kareKod.KKDurum}  WHERE KKID={kareKod.KKId} ");
                                         if (!kareKod.KKUrunId.HasValue)
                                         {
