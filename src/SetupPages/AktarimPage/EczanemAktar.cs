@@ -1478,7 +1478,7 @@ and r.silindi = 0
                                 // rows. Each statement uses karekod.KKId and fatSatirGostr.FSId as
                                 // they stand after their own inserts.
                                 string akibetQRes = string.Format(@" insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}')",
-                                    karekod.KKId, 3, fatSatirGostr.FSId, 1, faturaG.FGFaturaTarihi.Value.ToString("yyyy.MM.dd HH:mm:ss"));
+                                    karekod.KKId, (int)Enums.AkibetIlgiliTipi.FaturaGirisSatir, fatSatirGostr.FSId, (int)Enums.akibettipi.MalAlim, faturaG.FGFaturaTarihi.Value.ToString("yyyy.MM.dd HH:mm:ss"));
                                 akibetString.Append(akibetQRes);
                             }
                             if (akibetString.Length > 0)
@@ -1588,13 +1588,13 @@ and r.silindi = 0
                                 // stands after KarekodKaydet.
                                 int? id = RowToInt(dataTable1.Rows[0], "RxId");
                                 akibet.AkibetIlgiliId = id.HasValue ? id.Value : 0;
-                                akibet.AkibetIlgiliTipi = 1;
+                                akibet.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.ReceteAna;
                                 akibet.AkibetKKId = karekod.KKId;
                                 DateTime? trhk = RowToDatetime(dataTable1.Rows[0], "RxReceteTarihi");
                                 akibet.AkibetTarihi = trhk;
-                                akibet.AkibetTipi = 18;
+                                akibet.AkibetTipi = (byte)Enums.akibettipi.ReceteVerme;
                                 Tools.Insert<Akibet>(connection, akibet);
-                                karekod.KKDurum = 2;
+                                karekod.KKDurum = (byte)Enums.KarekodDurumu.ReceteyeVerildi;
                                 Result r1 = Tools.Update<Karekod>(connection, karekod);
                                 qtOk2++;
                             }
