@@ -172,18 +172,18 @@ namespace TalreTo
             }
             // A code with no product id is refused.
             if (kk.KKUrunId == 0) return new Result() { State = ResultState.Exception };
-            // A new code is inserted with KKDurum 1, followed by an Akibet row of type 20. The
+            // A new code is inserted as Aktif, followed by an Akibet row of type BelirsizGelis. The
             // returned result is the Karekod insert's result.
             if (kk.KKId == 0)
             {
-                kk.KKDurum = 1;
+                kk.KKDurum = (byte)Enums.KarekodDurumu.Aktif;
                 var sonuc = Tools.Insert(con, kk);
                 if (sonuc.State == ResultState.Success)
                 {
                     Akibet aak = new Akibet();
                     aak.AkibetTarihi = DateTime.Now;
-                    aak.AkibetTipi = 20;
-                    aak.AkibetIlgiliTipi = 6;
+                    aak.AkibetTipi = (byte)Enums.akibettipi.BelirsizGelis;
+                    aak.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.Belirsiz;
                     aak.AkibetKKId = kk.KKId;
                     var sonuc2 = Tools.Insert(con, aak);
                 }

@@ -362,7 +362,7 @@ order by ParaTutar desc
                             item.KKUrunId = barkodOne[0].UrunId;
                         }
                         item.GTIN = "0" + item.GTIN;
-                        item.KKDurum = 1;
+                        item.KKDurum = (byte)Enums.KarekodDurumu.Aktif;
                         Result sonuc2 = Yardimcilar.KarekodKaydet(targetConnection, item);
                         if (sonuc2.State == ResultState.Success) sayac++; else sayac2++;
                         lblFMSayi.Text = string.Format("({0} / {1})", sayac, sayac2);

@@ -444,12 +444,12 @@ SELECT
                         {
                             MessageBox.Show(string.Format("Üründe bir sıkıntı var \n{0}\nGTIN:{1}\nSN:{2}\nXD:{3}\nBN:{4}", ex.Message, item.GTIN, item.SN, item.XD, item.BN));
                         }
-                        // KKUrunId and KKDurum 1 are set only when a product matches; otherwise
+                        // KKUrunId and the Aktif status are set only when a product matches; otherwise
                         // the code is inserted with the defaults of Karekod.
                         if (temp != null && temp.Count > 0)
                         {
                             item.KKUrunId = temp[0].UrunId;
-                            item.KKDurum = 1;
+                            item.KKDurum = (byte)Enums.KarekodDurumu.Aktif;
                         }
                         #endregion
                         var result11 = Tools.Insert(connectionF, item);

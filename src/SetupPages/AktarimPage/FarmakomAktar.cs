@@ -485,7 +485,7 @@ order by ParaTutar desc
                             kk.KKUrunId = urList[0].UrunId;
                         }
                         kk.GTIN = "0" + kk.GTIN;
-                        kk.KKDurum = 1;
+                        kk.KKDurum = (byte)Enums.KarekodDurumu.Aktif;
                         var insertRresult = Yardimcilar.KarekodKaydet(conn1, kk);
                         if (insertRresult.State == ResultState.Success)
                         {

@@ -386,12 +386,12 @@ SELECT
                         {
                             MessageBox.Show($"Üründe bir sıkıntı var \n{exptn.Message}\nGTIN:{kare.GTIN}\nSN:{kare.SN}\nXD:{kare.XD}\nBN:{kare.BN}");
                         }
-                        // Only packs whose product was found get a product id and KKDurum 1.
+                        // Only packs whose product was found get a product id and the Aktif status.
                         // Unmatched packs are still inserted.
                         if (urunBarkodBilesims != null && urunBarkodBilesims.Count > 0)
                         {
                             kare.KKUrunId = urunBarkodBilesims[0].UrunId;
-                            kare.KKDurum = 1;
+                            kare.KKDurum = (byte)Enums.KarekodDurumu.Aktif;
                         }
                         Result sonucKarekod = Tools.Insert<Karekod>(yazilacakConnection, kare);
                         if (sonucKarekod.State == ResultState.Success)
