@@ -182,11 +182,10 @@ where h.HASTA_ADI<>'' ");
             {
                 mesajlar.Append(string.Format("Hastalar Başladı:{0};", DateTime.Now));
                 DurumKaydet("Devam");
-                string sql = musteriSql;
                 int count = 0;
                 int error = 0;
 
-                var result2 = Tools.Select<Musteri>(connectionTB, sql);
+                var result2 = Tools.Select<Musteri>(connectionTB, musteriSql);
                 if (result2.State == ResultState.Success && result2.Data != null)
                 {
                     lblTBToplam.Text = string.Format("Toplam Hasta : {0}", result2.Data.Count);
@@ -427,7 +426,6 @@ SELECT
                 if (result10.State == ResultState.Success && result10.Data.Count > 0)
                 {
                     lblTBToplam.Text = "Toplam Karekod:" + result10.Data.Count;
-                    StringBuilder urunler2 = new StringBuilder();
                     foreach (var item in result10.Data)
                     {
                         #region Urunsuz
@@ -548,7 +546,6 @@ SELECT
             #region Emanetler
             if (chkTBEmanetleriAl.Checked)
             {
-                string asik="";
                 try
                 {
                     #region Hastalar alınmadan emanet alınmasın.
@@ -683,7 +680,6 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
 
                                         if (musteri != null && musteri.Count > 0)
                                         {
-                                            asik = "müsterivar";
                                             var res = musteri[0];
                                             emanet.EmanetMusteriId = res.MusteriId;
                                             // The secondary account, operation type and operation
@@ -695,7 +691,6 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                             // the text of the failed-items list.
                                             if (k.KKUrunId!=null)
                                             {
-                                                asik = "urvar";
                                                 emanet.EmanetUrunId = k.KKUrunId.Value;
 
                                             }
@@ -779,11 +774,10 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                     {
                                         musteri = result16[0];
                                     }
-                                    var res = musteri;
                                     var result17 = urunler[BARKOD];
                                     var urunT = result17 != null && result17.Count > 0 ? result17[0] : null;
 
-                                    ErrEmanets.Rows.Add(res != null ? res.MusteriAdi + " " + res.MusteriSoyadi : "",
+                                    ErrEmanets.Rows.Add(musteri != null ? musteri.MusteriAdi + " " + musteri.MusteriSoyadi : "",
                                                                              urunT != null ? urunT.UrunAdi : "",
                                                                              BARKOD,
                                                                              KARECODE,
