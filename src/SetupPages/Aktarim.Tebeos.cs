@@ -82,12 +82,12 @@ namespace TalreTo.SetupPages
             // step.
             DurumKaydet("Devam");
             var connectionTB = new System.Data.SqlClient.SqlConnection(txtTBConnectionString.Text);
-            var connectionF = new System.Data.SqlClient.SqlConnection(txtTBSelravikConnectionString.Text);
+            var connectionSelravik = new System.Data.SqlClient.SqlConnection(txtTBSelravikConnectionString.Text);
             // The reset happens before products are read, so urunler reflects the target as it is
             // after the reset.
             if (chkTBVeritabaniSifirlansin.Checked)
             {
-                VeritabanıSıfırla(connectionF);
+                VeritabanıSıfırla(connectionSelravik);
                 chkTBVeritabaniSifirlansin.ForeColor = Color.Green;
             }
 
@@ -97,7 +97,7 @@ namespace TalreTo.SetupPages
             // BarkodAdi.
             AList<UrunBarkodBilesim, string> urunler = new AList<UrunBarkodBilesim, string>("BarkodAdi");
             string urunlerSql = @"select * from Urun left join Barkod on BarkodUrunId = UrunId";
-            var result0 = Tools.Select<UrunBarkodBilesim>(connectionF, urunlerSql);
+            var result0 = Tools.Select<UrunBarkodBilesim>(connectionSelravik, urunlerSql);
             if (result0.State == ResultState.Success && result0.Data != null)
             {
                 foreach (var item in result0.Data)
@@ -136,7 +136,7 @@ from ISLETME_TANIMI");
                 {
                     var yeniEczane = resultEczane.Data[0];
                     Tools.Eczanem = yeniEczane;
-                    var result2 = Tools.Insert(connectionF, yeniEczane);
+                    var result2 = Tools.Insert(connectionSelravik, yeniEczane);
                     if (result2.State == ResultState.Success)
                     {
                         chkTBKendimiAl.Text += "(1)";
@@ -191,7 +191,7 @@ where h.HASTA_ADI<>'' ");
                     lblTBToplam.Text = string.Format("Toplam Hasta : {0}", result2.Data.Count);
                     foreach (var item in result2.Data)
                     {
-                        var result3 = Tools.Insert(connectionF, item);
+                        var result3 = Tools.Insert(connectionSelravik, item);
                         if (result3.State == ResultState.Success)
                         {
                             musteriler.Add(item);
@@ -242,7 +242,7 @@ left join SERVIS_USERS on depo.DEPO_ID = SERVIS_USERS.DEPO_ID where SIFRE is not
                     foreach (var item in result4.Data)
                     {
 
-                        var result5 = Tools.Insert(connectionF, item);
+                        var result5 = Tools.Insert(connectionSelravik, item);
                         if (result5.State == ResultState.Success)
                         {
                             count++;
@@ -287,7 +287,7 @@ from ECZANE
                     foreach (var item in result4.Data)
                     {
 
-                        var result5 = Tools.Insert(connectionF, item);
+                        var result5 = Tools.Insert(connectionSelravik, item);
                         if (result5.State == ResultState.Success)
                         {
                             count++;
@@ -330,13 +330,13 @@ MusteriNakitBorc as ParaTutar,
 MusteriAdiSoyadi + ' DİĞER PROGRAMDAN GEÇEN' as ParaAciklama, 
 cast(0 as bit) as ParaSilme
 from Musteri where MusteriNakitBorc > 0 ";
-                var result6 = Tools.Select<ParaYazma>(connectionF, sql);
+                var result6 = Tools.Select<ParaYazma>(connectionSelravik, sql);
                 if (result6.State == ResultState.Success && result6.Data != null)
                 {
                     lblTBToplam.Text = "Toplam Borçlu :" + result6.Data.Count;
                     foreach (var item in result6.Data)
                     {
-                        var result7 = Tools.Insert(connectionF, item);
+                        var result7 = Tools.Insert(connectionSelravik, item);
                         if (result7.State == ResultState.Success)
                         {
                             count++;
@@ -385,7 +385,7 @@ SELECT
                     lblTBToplam.Text = "Toplam Doktor:" + result8.Data.Count;
                     foreach (var item in result8.Data)
                     {
-                        var result9 = Tools.Insert(connectionF, item);
+                        var result9 = Tools.Insert(connectionSelravik, item);
                         if (result9.State == ResultState.Success)
                         {
                             count++;
@@ -450,7 +450,7 @@ SELECT
                             item.KKDurum = (byte)Enums.KarekodDurumu.Aktif;
                         }
                         #endregion
-                        var result11 = Tools.Insert(connectionF, item);
+                        var result11 = Tools.Insert(connectionSelravik, item);
                         if (result11.State == ResultState.Success)
                         {
                             count++;
@@ -470,7 +470,7 @@ SELECT
                     // row in the target and not only those added in this run. Tools.Execute returns
                     // -999 on failure, and the stock must then be counted from the QR codes in the
                     // program.
-                    var result12 = Tools.Execute(connectionF, "update urun set UrunStokRaf=(select count(*) from Karekod where karekod.KKUrunId=urun.UrunId) where UrunId in(select distinct KKUrunId from Karekod)");
+                    var result12 = Tools.Execute(connectionSelravik, "update urun set UrunStokRaf=(select count(*) from Karekod where karekod.KKUrunId=urun.UrunId) where UrunId in(select distinct KKUrunId from Karekod)");
                     if (result12 == -999)
                     {
                         MessageBox.Show("Stok Adetlerini Güncelleyemedim. Programda karekoddan stok say yapılmalıdır.");
@@ -523,7 +523,7 @@ SELECT
                     }
 
                     // An empty batch has nothing to run; a failed one returns -999.
-                    var barkodUpdateres = updater.Length > 0 ? Tools.Execute(connectionF, updater.ToString()) : 0;
+                    var barkodUpdateres = updater.Length > 0 ? Tools.Execute(connectionSelravik, updater.ToString()) : 0;
 
                     chkTBStoklariAl.Text = "Stk:" + lblTBSayi.Text;
                     chkTBStoklariAl.ForeColor = barkodlarTable != null && barkodUpdateres != -999 ? Color.Green : Color.Red;
@@ -607,37 +607,37 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                             try
                             {
                                 Karekod k = null;
-                                bool _kkres = false;
+                                bool karekodYazildi = false;
                                 if (!string.IsNullOrEmpty(KARECODE))
                                 {
                                     // A non-empty QR code is parsed into GTIN, SN, XD and BN. If
                                     // the target already has that code, it is marked SATILDI and
                                     // its record is reused. Otherwise the parsed code is inserted
-                                    // as sold. A row with an empty KAREKOD never sets _kkres, so
+                                    // as sold. A row with an empty KAREKOD never sets karekodYazildi, so
                                     // it is neither counted nor listed among the failed items.
                                     k = Yardimcilar.KarekodCozumle(KARECODE);
 
-                                    var _karekodres = Tools.Select<Karekod>(connectionF, string.Format("select * from KAREKOD where GTIN='{0}' AND SN='{1}' AND XD='{2}' and BN='{3}'", SqlKacis(k.GTIN), SqlKacis(k.SN), SqlKacis(k.XD), SqlKacis(k.BN)));
+                                    var mevcutKarekod = Tools.Select<Karekod>(connectionSelravik, string.Format("select * from KAREKOD where GTIN='{0}' AND SN='{1}' AND XD='{2}' and BN='{3}'", SqlKacis(k.GTIN), SqlKacis(k.SN), SqlKacis(k.XD), SqlKacis(k.BN)));
                                     // Sold status is set both before and after the lookup, so it
                                     // holds whichever record k ends up pointing to.
                                     k.KKDurum = (int)KKDurumEnum.SATILDI;
-                                    if (_karekodres.State == ResultState.Success && _karekodres.Data != null && _karekodres.Data.Count > 0)//İçerde varsa Update et
+                                    if (mevcutKarekod.State == ResultState.Success && mevcutKarekod.Data != null && mevcutKarekod.Data.Count > 0)//İçerde varsa Update et
                                     {
 
                                         // The target's own record replaces the parsed one, so the
                                         // pending item below links to the existing KKId rather
                                         // than a new one.
-                                        k = _karekodres.Data[0];// aynı karekodun karekod id si kapacak.
+                                        k = mevcutKarekod.Data[0];// aynı karekodun karekod id si kapacak.
                                         k.KKDurum = (int)KKDurumEnum.SATILDI;
-                                        _kkres = Tools.Execute(connectionF, string.Format("UPDATE KAREKOD SET KKDurum={1}  WHERE KKID={0} ", k.KKId, k.KKDurum)) != -999;
+                                        karekodYazildi = Tools.Execute(connectionSelravik, string.Format("UPDATE KAREKOD SET KKDurum={1}  WHERE KKID={0} ", k.KKId, k.KKDurum)) != -999;
                                     }
                                     else//içerde karekod yoksa kendi kendine karekodeu satış olarak ekle
                                     {
 
 
-                                        var _kkres2 = Tools.Insert(connectionF, k);
-                                        if (_kkres2.State == ResultState.Success)
-                                            _kkres = true;
+                                        var eklemeSonucu = Tools.Insert(connectionSelravik, k);
+                                        if (eklemeSonucu.State == ResultState.Success)
+                                            karekodYazildi = true;
 
                                     }
 
@@ -647,7 +647,7 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
 
                                 var result15 = urunler[BARKOD];
                                 var urunT = result15 != null && result15.Count > 0 ? result15[0] : null;
-                                if (_kkres)
+                                if (karekodYazildi)
                                 {
                                     count++;
                                     var emanet = new Emanet();
@@ -668,11 +668,11 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                         {
                                             if (!string.IsNullOrEmpty(hastaTCKN.Trim()))
                                             {
-                                                musteri = Tools.Select<Musteri>(connectionF, string.Format("Select * from Musteri where  MusteriTCKN='{0}' ", SqlKacis(hastaTCKN))).Data;
+                                                musteri = Tools.Select<Musteri>(connectionSelravik, string.Format("Select * from Musteri where  MusteriTCKN='{0}' ", SqlKacis(hastaTCKN))).Data;
                                             }
                                             else
                                             {
-                                                musteri = Tools.Select<Musteri>(connectionF, string.Format("Select * from Musteri where MusteriAdi='{0}' AND MusteriSoyadi='{1}'", SqlKacis(musteriadi), SqlKacis(musterisoyadi))).Data;
+                                                musteri = Tools.Select<Musteri>(connectionSelravik, string.Format("Select * from Musteri where MusteriAdi='{0}' AND MusteriSoyadi='{1}'", SqlKacis(musteriadi), SqlKacis(musterisoyadi))).Data;
 
                                             }
                                         }
@@ -704,7 +704,7 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
                                             if (k != null)
                                                 emanet.EmanetKKId = k.KKId;
 
-                                            var res2 = Tools.Insert(connectionF, emanet);
+                                            var res2 = Tools.Insert(connectionSelravik, emanet);
                                             if (res2.State == ResultState.Success)
                                             {
                                                 emanetCount++;
@@ -836,7 +836,7 @@ left join HASTA h on h.Hasta_Id=e.Hasta_Id
             #endregion
 
             // Runs after every transfer, whether or not pending items were taken.
-            EmanetAdetDuzelt(connectionF);
+            EmanetAdetDuzelt(connectionSelravik);
 
             // Clears the progress labels, stops timing and restores the buttons before the run is
             // marked complete.
