@@ -53,13 +53,13 @@ namespace TalreTo.SetupPages
                 string extra = "";
                 foreach (DataRow item in sonuc.Rows)
                 {
-                    string itemValback = Tools.RowToString(item["Name"]);
+                    string itemName = Tools.RowToString(item["Name"]);
                     string itemVal = Tools.RowToString(item["Value"]);
                     // Rows with an empty name or value never reach the switch. A known key with no
                     // value is ignored, and an unknown one is not reported.
-                    if (!string.IsNullOrEmpty(itemValback) && !string.IsNullOrEmpty(itemVal))
+                    if (!string.IsNullOrEmpty(itemName) && !string.IsNullOrEmpty(itemVal))
                     {
-                        switch (itemValback)
+                        switch (itemName)
                         {
                             case "EczaneAdi":
                                 targetEczanem.EczanemAdi = itemVal; break;
@@ -117,7 +117,7 @@ namespace TalreTo.SetupPages
                                 break;
 
                             default:
-                                extra += itemValback + ","; break;
+                                extra += itemName + ","; break;
                         }
                     }
 
