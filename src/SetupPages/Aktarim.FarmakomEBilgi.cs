@@ -487,7 +487,6 @@ order by ParaTutar desc
 
                         if (sonuc2.State == ResultState.Success)
                         {
-                            Emanet emanet = item;
                             item.EmanetKKId = karekod.KKId;
                             // With no product matched, EmanetUrunId keeps its default, as in the
                             // Tebeos transfer.
@@ -497,19 +496,19 @@ order by ParaTutar desc
                             var musteritmp = musteritable[item.AktarimMusteriId];
                             if (musteritmp != null && musteritmp.Count > 0)
                             {
-                                emanet.EmanetMusteriId = musteritmp[0].MusteriId;
+                                item.EmanetMusteriId = musteritmp[0].MusteriId;
                             }
 
-                            emanet.EmanetIslemTipi = 0;
-                            emanet.EmanetIslemId = 0;
-                            emanet.EmanetSilme = false;
-                            Result sonuc3 = Tools.Insert<Emanet>(targetConnection, emanet);
+                            item.EmanetIslemTipi = 0;
+                            item.EmanetIslemId = 0;
+                            item.EmanetSilme = false;
+                            Result sonuc3 = Tools.Insert<Emanet>(targetConnection, item);
                             if (sonuc3.State == ResultState.Success)
                             {
                                 // Akibet rows are collected and sent as one batch after the loop.
                                 // The date is written as yyyy-MM-dd so the literal does not depend
                                 // on culture.
-                                sb.AppendFormat("insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}'); ", karekod.KKId, (byte)MyEnums.AkibetKararTipi.Emanet, emanet.EmanetMusteriId, (byte)MyEnums.AkibetTipi.Iade, emanet.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
+                                sb.AppendFormat("insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}'); ", karekod.KKId, (byte)MyEnums.AkibetKararTipi.Emanet, item.EmanetMusteriId, (byte)MyEnums.AkibetTipi.Iade, item.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
                                 sayac++;
                             }
                             else
