@@ -301,8 +301,8 @@ namespace TalreTo.SetupPages
                 // Prefixing "0" and keeping the last two characters pads to two digits. For
                 // example, 1h 5m 9s shows "01:05:09", and 12 hours becomes "012", which shows
                 // "12". TimeSpan.Hours stays below 24, so whole days are not shown.
-                string s = "0" + sw.Elapsed.Hours.ToString(), m = "0" + sw.Elapsed.Minutes.ToString(), ss = "0" + sw.Elapsed.Seconds.ToString();
-                lblZaman.Text = s.Substring(s.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + ss.Substring(ss.Length - 2, 2);
+                string h = "0" + sw.Elapsed.Hours.ToString(), m = "0" + sw.Elapsed.Minutes.ToString(), s = "0" + sw.Elapsed.Seconds.ToString();
+                lblZaman.Text = h.Substring(h.Length - 2, 2) + ":" + m.Substring(m.Length - 2, 2) + ":" + s.Substring(s.Length - 2, 2);
                 SaatiDurdur(t, tmr);
             };
             // All setup buttons stay disabled while the import runs. Calistir re-enables only the
