@@ -70,11 +70,11 @@ cross join GenelAyarlar
 ");
                 try
                 {
-                    var dt = Tools.Select<Eczanem>(connHavan, selectEczane.ToString());
+                    var sonucEczane = Tools.Select<Eczanem>(connHavan, selectEczane.ToString());
                     // An empty pharmacy query returns from the whole process, not just this step.
                     // Every later import is skipped.
-                    if (dt.Data.Count == 0) return;
-                    var newEczaneHavan = dt.Data[0];
+                    if (sonucEczane.Data.Count == 0) return;
+                    var newEczaneHavan = sonucEczane.Data[0];
                     var resultEczaneInsert = Tools.Insert<Eczanem>(connSelravik, newEczaneHavan);
                     // The pharmacy record is set on Tools even when the insert fails, so later
                     // code sees the source values either way.
@@ -283,7 +283,7 @@ from CariKart where IdCariTipi = 2");
                 mesajlar.Append(string.Format("Eczaneler Başladı:{0};", System.DateTime.Now));
                 DurumKaydet("Devam");
                 var success = 0; var fail = 0;
-                string selectDepo = string.Format(@"
+                string selectEczaneler = string.Format(@"
 select 
 cariAdi as EczaneAdi,
 ItsGlnNo as EczaneGLN,
@@ -293,20 +293,20 @@ Adres as ECzaneAdres,
 Tel as ECzaneTelefon,
 EPosta as EczaneMail
  from CariKart where IdCariTipi=3");
-                List<Eczaneler> listEczanem = null;
+                List<Eczaneler> listEczaneler = null;
                 try
                 {
-                    var sonucEczaneler = Tools.Select<Eczaneler>(connHavan, selectDepo.ToString());
-                    listEczanem = sonucEczaneler.State == ResultState.Success ? sonucEczaneler.Data : null;
+                    var sonucEczaneler = Tools.Select<Eczaneler>(connHavan, selectEczaneler.ToString());
+                    listEczaneler = sonucEczaneler.State == ResultState.Success ? sonucEczaneler.Data : null;
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
                 }
 
-                lblHVToplam.Text = "Toplam Eczane : " + (listEczanem != null ? listEczanem.Count : 0);
-                if (listEczanem != null)
-                    foreach (var item in listEczanem)
+                lblHVToplam.Text = "Toplam Eczane : " + (listEczaneler != null ? listEczaneler.Count : 0);
+                if (listEczaneler != null)
+                    foreach (var item in listEczaneler)
                     {
                         var result = Tools.Insert(connSelravik, item);
                         if (result.State == ResultState.Success)
@@ -321,7 +321,7 @@ EPosta as EczaneMail
                     }
                 chkHvEczaneleriAl.Text += " " + lblHVSayi.Text;
                 // A failed query, thrown or reported, leaves the list null.
-                chkHvEczaneleriAl.ForeColor = listEczanem != null ? Color.Green : Color.Red;
+                chkHvEczaneleriAl.ForeColor = listEczaneler != null ? Color.Green : Color.Red;
                 mesajlar.Append(string.Format("Eczaneler Alındı:({0}/{1});", success, fail));
                 DurumKaydet("Devam");
             }
@@ -355,25 +355,25 @@ EPosta as EczaneMail
                         var dtMusteri = Tools.Select(connSelravik, "select * from Musteri where MusteriMerkezId =" + RowToInt(item, "IdMusteri"));
                         if (dtMusteri.Rows.Count > 0)
                         {
-                            int pYanCariId = 0;
+                            int paraIlgiliId = 0;
                             var musteri = dtMusteri.ToList<Musteri>()[0];
                             // A patient linked to a side account has the debt booked on that
                             // account. The movement record points to the same id.
                             if (musteri.MusteriYanCariId > 0)
                             {
                                 Tools.Execute(connSelravik, string.Format("update Musteri set MusteriNakitBorc += {0} where MusteriId ={1}", tutar, musteri.MusteriYanCariId));
-                                pYanCariId = (int)musteri.MusteriYanCariId;
+                                paraIlgiliId = (int)musteri.MusteriYanCariId;
                             }
                             else
                             {
                                 Tools.Execute(connSelravik, string.Format("update Musteri set MusteriNakitBorc += {0} where MusteriId ={1}", tutar, musteri.MusteriId));
-                                pYanCariId = musteri.MusteriId;
+                                paraIlgiliId = musteri.MusteriId;
                             }
                             var paraYaz = new ParaYazma();
                             paraYaz.ParaTutar = Convert.ToDecimal(tutar, CultureInfo.InvariantCulture);
                             paraYaz.ParaSilme = false;
                             paraYaz.ParaIlgiliTipi = 1;
-                            paraYaz.ParaIlgiliId = pYanCariId;
+                            paraYaz.ParaIlgiliId = paraIlgiliId;
                             paraYaz.ParaAciklama = string.Format("{0} {1} HAVAN PROGRAMINDAN GEÇEN", musteri.MusteriAdi, musteri.MusteriSoyadi);
                             paraYaz.ParaIslemTarihi = DateTime.Now;
                             Result result = Tools.Insert(connSelravik, paraYaz);
@@ -483,32 +483,32 @@ where UrunStokRaf is not null
                 //Oluşan barkodstr sonundaki virgülü siliyoruz
                 if (barkodStr.Length > 0) barkodStr.Remove(barkodStr.Length - 1, 1);
 
-                var ress = Tools.Select<UrunIdBarkodAdi>(connSelravik, string.Format(@"select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({0}) ", barkodStr.ToString()));
+                var stokluUrunler = Tools.Select<UrunIdBarkodAdi>(connSelravik, string.Format(@"select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({0}) ", barkodStr.ToString()));
                 // A separate index limited to barcodes that have stock, looked up by BarkodAdi.
-                var urunlerBarkodAdii = new AList<UrunIdBarkodAdi, string>("BarkodAdi");
-                foreach (var urun in ress.Data)
+                var stokluUrunlerBarkodAdi = new AList<UrunIdBarkodAdi, string>("BarkodAdi");
+                foreach (var urun in stokluUrunler.Data)
                 {
-                    urunlerBarkodAdii.Add(urun);
+                    stokluUrunlerBarkodAdi.Add(urun);
                 }
 
                 lblHVToplam.Text = "Toplam Stok : " + dt.Rows.Count;
-                foreach (DataRow resultStok in dt.Rows)
+                foreach (DataRow stokSatiri in dt.Rows)
                 {
-                    var barkod = RowToString(resultStok, "Barkod");
+                    var barkod = RowToString(stokSatiri, "Barkod");
                     if (!String.IsNullOrEmpty(barkod))
                     {
                         // Only the first product that matches a barcode is updated.
-                        var urun = urunlerBarkodAdii[barkod];
+                        var urun = stokluUrunlerBarkodAdi[barkod];
                         if (urun.Count > 0)
                         {
                             var urunUpdate = urun[0];
                             // Only positive quantities are written. Zero and negative values stay
                             // at the zero set above.
-                            if (RowToInt(resultStok, "UrunStokRaf") == null || RowToInt(resultStok, "UrunStokRaf") < 1)
+                            if (RowToInt(stokSatiri, "UrunStokRaf") == null || RowToInt(stokSatiri, "UrunStokRaf") < 1)
                             {
                                 continue;
                             }
-                            urunUpdate.UrunStokRaf = RowToInt(resultStok, "UrunStokRaf");
+                            urunUpdate.UrunStokRaf = RowToInt(stokSatiri, "UrunStokRaf");
                             Result resultStokUpdate = Tools.Update<Urun>(connSelravik, urunUpdate);
                             if (resultStokUpdate.State == ResultState.Success)
                             {
