@@ -70,7 +70,7 @@ cross join GenelAyarlar
 ");
                 try
                 {
-                    var sonucEczane = Tools.Select<Eczanem>(connHavan, selectEczane.ToString());
+                    var sonucEczane = Tools.Select<Eczanem>(connHavan, selectEczane);
                     // An empty pharmacy query returns from the whole process, not just this step.
                     // Every later import is skipped.
                     if (sonucEczane.Data.Count == 0) return;
@@ -118,7 +118,7 @@ cross join GenelAyarlar
                 bool isSqlError = false;
                 try
                 {
-                    listHasta = Tools.Select(connHavan, selectHastalar.ToString());
+                    listHasta = Tools.Select(connHavan, selectHastalar);
                 }
                 catch (Exception ex)
                 {
@@ -144,7 +144,7 @@ cross join GenelAyarlar
                         var musteri = new Musteri();
                         var evtel = ""; var istel = ""; string ceptel = "";
                         evtel = RowToString(item, "evtel").Replace(" ", "").Replace("-", "").Trim();
-                        ceptel = RowToString(item, "ceptel").ToString().Replace(" ", "").Replace("-", "").Trim();
+                        ceptel = RowToString(item, "ceptel").Replace(" ", "").Replace("-", "").Trim();
                         // Phones keep their last 10 characters after spaces and dashes are
                         // removed. For example, "+90 532-111 22 33" becomes "+905321112233" and
                         // then "5321112233".
@@ -155,7 +155,7 @@ cross join GenelAyarlar
                         musteri.MusteriTCKN = RowToString(item, "TCKN").Replace(" ", "").Replace("-", "").Trim();
                         // The identity number keeps its first 11 characters.
                         if (musteri.MusteriTCKN.Length > 11) musteri.MusteriTCKN = musteri.MusteriTCKN.Substring(0, 11);
-                        musteri.MusteriAdi = RowToString(item, "adi").ToString();
+                        musteri.MusteriAdi = RowToString(item, "adi");
                         musteri.MusteriSoyadi = RowToString(item, "soyadi");
                         musteri.MusteriTelEv = evtel;
                         musteri.MusteriTelIs = istel;
@@ -232,7 +232,7 @@ Fax as DepoTelFax,
 VergiDairesi as DepoVD,
 VergiNo as DepoVN 
 from CariKart where IdCariTipi = 2");
-                var dt = Tools.Select(connHavan, selectDepo.ToString());
+                var dt = Tools.Select(connHavan, selectDepo);
                 lblHVToplam.Text = "Toplam Depo : " + dt.Rows.Count;
                 var list = dt.ToList<Depo>();
 
@@ -296,7 +296,7 @@ EPosta as EczaneMail
                 List<Eczaneler> listEczaneler = null;
                 try
                 {
-                    var sonucEczaneler = Tools.Select<Eczaneler>(connHavan, selectEczaneler.ToString());
+                    var sonucEczaneler = Tools.Select<Eczaneler>(connHavan, selectEczaneler);
                     listEczaneler = sonucEczaneler.State == ResultState.Success ? sonucEczaneler.Data : null;
                 }
                 catch (Exception ex)
@@ -339,7 +339,7 @@ EPosta as EczaneMail
                 //MusteriId iç değişkeni ile müşteri merkez Id si karşılaştırılarak borçlar alınıyor.
                 var selectBorclar = @"
                  select *,Borcu-Alacagi as Tutar from [vwVeresiyeListesiBakiye] where Borcu-Alacagi<>0";
-                var dt = Tools.Select(connHavan, selectBorclar.ToString());
+                var dt = Tools.Select(connHavan, selectBorclar);
 
                 lblHVToplam.Text = "Toplam Borç : " + dt.Rows.Count;
                 foreach (DataRow item in dt.Rows)
@@ -427,7 +427,7 @@ when CHARINDEX(' ',DoktorAdi)>0 then
  from doktor where IdDoktor in ( select IdDoktor from Recete  where IslemTarihi > '{0:yyyy-MM-dd}' ) 
 ", dtpHvReceteBaslangic.Value);
 
-                var dt = Tools.Select(connHavan, selectDoktor.ToString());
+                var dt = Tools.Select(connHavan, selectDoktor);
                 var doktorlar = dt.ToList<Doktor>();
                 // A null list returns from the whole process, so the stock and held-item steps do
                 // not run.
@@ -469,7 +469,7 @@ FROM Urun as u
 ) as t 
 where UrunStokRaf is not null
 ");
-                var dt = Tools.Select(connHavan, selectStok.ToString());
+                var dt = Tools.Select(connHavan, selectStok);
 
                 // This builds a quoted, comma-separated barcode list for the IN clause. For
                 // example, A and B give 'A','B', after the trailing comma is removed below.
@@ -536,8 +536,7 @@ where UrunStokRaf is not null
                 DurumKaydet("Devam");
                 // The query text comes from Sorgu. Columns read below are GTIN, adet, SN, BN, XD,
                 // id and islemtarihi.
-                var selectEmanet = Sorgu.HavanEmanet;
-                var dt = Tools.Select(connHavan, selectEmanet.ToString());
+                var dt = Tools.Select(connHavan, Sorgu.HavanEmanet);
                 lblHVToplam.Text = "Toplam Emanet : " + dt.Rows.Count;
                 int success = 0, fail = 0;
 
@@ -555,7 +554,7 @@ where UrunStokRaf is not null
                             // uses the barcode without it.
                             kk.GTIN = "0" + barkod;
                             kk.SN = RowToString(item, "SN");
-                            kk.BN = RowToString(item, "BN").ToString();
+                            kk.BN = RowToString(item, "BN");
                             kk.XD = RowToString(item, "XD");
                             kk.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
                             if (!String.IsNullOrEmpty(kk.GTIN))
