@@ -131,18 +131,18 @@ eczane
                     }
 
                     var eczanem = res.Data[0];
-                    Result hata = Tools.Insert<Eczanem>(connection, eczanem);
+                    Result kayitSonucu = Tools.Insert<Eczanem>(connection, eczanem);
                     // Tools.Eczanem is set whether or not the insert succeeded.
                     Tools.Eczanem = eczanem;
 
-                    if (hata.State == ResultState.Success)
+                    if (kayitSonucu.State == ResultState.Success)
                     {
                         mesajlar.Append("KendimiAl:Başarılı;");
                         chkKendimiAl.ForeColor = Color.Green;
                     }
                     else
                     {
-                        mesajlar.Append("\nKendimiAl:Hata Oluştu:" + hata.Message + ";");
+                        mesajlar.Append("\nKendimiAl:Hata Oluştu:" + kayitSonucu.Message + ";");
                         chkKendimiAl.ForeColor = Color.Red;
                     }
                 }
@@ -390,25 +390,25 @@ eczane
                 List<Doktor> doktorList = dtDoktor.ToList<Doktor>();
                 if (doktorList == null) return;
 
-                int kayanDoktor = 0;
-                int kayAdanDoktor = 0;
+                int kaydedilenDoktor = 0;
+                int kaydedilemeyenDoktor = 0;
                 lblToplam.Text = "Toplam Doktor :" + doktorList.Count;
                 foreach (Doktor doktor in doktorList)
                 {
                     var insertRes = Tools.Insert<Doktor>(connection, doktor);
                     if (insertRes.State == ResultState.Success)
                     {
-                        kayanDoktor += 1;
+                        kaydedilenDoktor += 1;
                     }
                     else
                     {
-                        kayAdanDoktor += 1;
+                        kaydedilemeyenDoktor += 1;
                     }
-                    lblSayi.Text = kayanDoktor + " / " + kayAdanDoktor;
+                    lblSayi.Text = kaydedilenDoktor + " / " + kaydedilemeyenDoktor;
                 }
-                chkDoktorAl.Text += " " + kayanDoktor + " / " + kayAdanDoktor;
+                chkDoktorAl.Text += " " + kaydedilenDoktor + " / " + kaydedilemeyenDoktor;
                 chkDoktorAl.ForeColor = Color.Green;
-                mesajlar.Append(string.Format("Doktor Alındı:({0}/{1});", kayanDoktor, kayAdanDoktor));
+                mesajlar.Append(string.Format("Doktor Alındı:({0}/{1});", kaydedilenDoktor, kaydedilemeyenDoktor));
                 DurumKaydet("Devam");
             }
             #endregion
@@ -924,9 +924,9 @@ and r.silindi = 0
                     AList<ReceteIlaclariEczanem, int> RIrxId = new AList<ReceteIlaclariEczanem, int>("RIRxId");
                     foreach (var item in sdList)
                     {
-                        var is2 = barkodAlist[item.barkod];
+                        var eslesenBarkodlar = barkodAlist[item.barkod];
                         // A barcode or report code with no match leaves the id null.
-                        item.RIUrunId = is2.Count > 0 ? is2[0].BarkodUrunId : (int?)null;
+                        item.RIUrunId = eslesenBarkodlar.Count > 0 ? eslesenBarkodlar[0].BarkodUrunId : (int?)null;
                         var rapor = raporAlist[item.RaporKodu];
                         item.RIRaporKodId = rapor.Count > 0 ? (int?)rapor[0].RaporKodId : null;
                         RIrxId.Add(item);
@@ -1123,8 +1123,8 @@ and r.silindi = 0
                 DurumKaydet("Devam");
                 var eldenler = Tools.Select<EldenAna>(connection, "select * from EldenAna").Data;
                 var urunbarklarElden = Tools.Select<UrunBarkodBilesim>(connection, "select * from Urun left join Barkod on BarkodUrunId = UrunId").Data;
-                int indexIk = 0;
-                int indexNok = 0;
+                int eiOk = 0;
+                int eiNok = 0;
                 int tplEldenSay = 0;
                 TimeSpan Fark = ReceteBitis - ReceteBaslangic;
 
@@ -1195,20 +1195,20 @@ and r.silindi = 0
                         MessageBox.Show("Elden İlaçları alınırken Hata oldu\n\n" + er.Message);
                     }
                     var eiList = dtEi.ToList<EldenIlaclariEczanem>();
-                    AList<EldenIlaclariEczanem, string> eia = new AList<EldenIlaclariEczanem, string>("barkod");
+                    AList<EldenIlaclariEczanem, string> eiBarkod = new AList<EldenIlaclariEczanem, string>("barkod");
                     AList<EldenIlaclariEczanem, int> eiRxId = new AList<EldenIlaclariEczanem, int>("RIRxId");
-                    foreach (var kac in eiList)
+                    foreach (var eldenIlac in eiList)
                     {
-                        eia.Add(kac);
-                        eiRxId.Add(kac);
+                        eiBarkod.Add(eldenIlac);
+                        eiRxId.Add(eldenIlac);
                     }
                     // Each product's BarkodAdi tags every matching drug line. If several products
                     // share a barcode, the last one in urunbarklarElden wins. Lines without a match
                     // keep RIUrunId 0 from the query.
                     foreach (var urun in urunbarklarElden)
                     {
-                        var barkods = eia[urun.BarkodAdi];
-                        barkods.ForEach(new Action<EldenIlaclariEczanem>((x) => x.RIUrunId = urun.UrunId));
+                        var barkodluIlaclar = eiBarkod[urun.BarkodAdi];
+                        barkodluIlaclar.ForEach(new Action<EldenIlaclariEczanem>((x) => x.RIUrunId = urun.UrunId));
                     }
 
                     tplEldenSay = tplEldenSay + eiList.Count;
@@ -1225,20 +1225,20 @@ and r.silindi = 0
                             Result RIResultEi = Tools.Insert<EldenIlaclari>(connection, sdDetay);
                             if (RIResultEi.State == ResultState.Success)
                             {
-                                indexIk += 1;
+                                eiOk += 1;
                             }
                             else
                             {
-                                indexNok += 1;
+                                eiNok += 1;
                             }
-                            lblSayi.Text = indexIk + " / " + indexNok;
+                            lblSayi.Text = eiOk + " / " + eiNok;
                         }
                     }
                     // These lines sit inside the window loop, so the checkbox text, the log and
                     // the saved status are updated once per window, not once at the end.
                     chkEldenIlaclari.Text = "Eldn Ilc: " + lblSayi.Text;
                     chkEldenIlaclari.ForeColor = Color.Green;
-                    mesajlar.Append(string.Format("Elden İlaçları Alındı:({1}/{2}){0};", DateTime.Now, indexIk, indexNok));
+                    mesajlar.Append(string.Format("Elden İlaçları Alındı:({1}/{2}){0};", DateTime.Now, eiOk, eiNok));
                     DurumKaydet("Devam");
                 }
             }
@@ -1251,8 +1251,8 @@ and r.silindi = 0
                 mesajlar.Append(string.Format("Faturalar Başladı:{0};", DateTime.Now));
                 DurumKaydet("Devam");
                 StringBuilder builder = new StringBuilder();
-                int maxMinSira = 0;
-                int minMinSira = 0;
+                int maxAlisSira = 0;
+                int minAlisSira = 0;
 
                 // The min and max alis_sira are taken over the whole invoice date range. With no
                 // invoices both are null and become 0.
@@ -1262,10 +1262,10 @@ and r.silindi = 0
                     builder.Append("select max(alis_sira),min(alis_sira) from alis_fatura where ");
                     builder.AppendFormat(" fatura_tarihi between '{0}' and '{1}' ", FaturaBaslangic.ToString("yyyy-MM-dd"), FaturaBitis.ToString("yyyy-MM-dd"));
                     var maxMinSiraDt = Tools.Select(eEczanemCon, builder.ToString());
-                    int? maxmnSira = Tools.RowToInt(maxMinSiraDt.Rows[0][0]);
-                    maxMinSira = maxmnSira.HasValue ? maxmnSira.Value : 0;
-                    int? minmnSira = Tools.RowToInt(maxMinSiraDt.Rows[0][1]);
-                    minMinSira = minmnSira.HasValue ? minmnSira.Value : 0;
+                    int? maxSira = Tools.RowToInt(maxMinSiraDt.Rows[0][0]);
+                    maxAlisSira = maxSira.HasValue ? maxSira.Value : 0;
+                    int? minSira = Tools.RowToInt(maxMinSiraDt.Rows[0][1]);
+                    minAlisSira = minSira.HasValue ? minSira.Value : 0;
                 }
                 catch (Exception err)
                 {
@@ -1365,7 +1365,7 @@ and r.silindi = 0
                      (select top 1 barkod from urun_barkod where urun.id = urun_barkod.urun_id) as BarkodAdi, 
                      urun.urun_adi as UrunAdi from alis left join urun on urun.id = urun_id
                      where alis_sira>={0}                    
-                     and alis_sira<={1} ", minMinSira, maxMinSira);
+                     and alis_sira<={1} ", minAlisSira, maxAlisSira);
                     List<FaturaSatirGosterim> faturaSatirGosterims = null;
                     try
                     {
@@ -1517,9 +1517,9 @@ and r.silindi = 0
                 int bol = (int)Fark.TotalDays / (int)nmrParcala.Value;
                 DateTime FBas;
                 DateTime FBit = FaturaBaslangic.AddDays(-1);
-                int qtOk = 0;
-                int qtOk1 = 0;
-                int qtOk2 = 0;
+                int okunanRecete = 0;
+                int islenenRecete = 0;
+                int baglananKarekod = 0;
                 while (true)
                 {
                     // A failing window shows its message and the loop continues with the next one,
@@ -1560,13 +1560,13 @@ and r.silindi = 0
                    from recete where its_text is not null and
                    recete_tarihi between '{0}' and '{1}' ", FBas.ToString("yyyy-MM-dd"), FBit.ToString("yyyy-MM-dd"));
                         DataTable dataTable = Tools.Select(eEczanemCon, sqlAna.ToString());
-                        qtOk = qtOk + dataTable.Rows.Count;
-                        lblToplam.Text = string.Format("Tp Rçt ({0}): {1}", FBit.ToString("dd/MM"), qtOk);
+                        okunanRecete = okunanRecete + dataTable.Rows.Count;
+                        lblToplam.Text = string.Format("Tp Rçt ({0}): {1}", FBit.ToString("dd/MM"), okunanRecete);
                         lblSayi.Text = "";
                         foreach (DataRow dr in dataTable.Rows)
                         {
-                            qtOk1 = qtOk1 + 1;
-                            string p = RowToString(dr, "its_text");
+                            islenenRecete = islenenRecete + 1;
+                            string itsText = RowToString(dr, "its_text");
                             int? sira = RowToInt(dr, "satis_sira");
                             // Prescriptions that were not imported, meaning no ReceteAna carries
                             // this old satis_sira, are skipped.
@@ -1576,7 +1576,7 @@ and r.silindi = 0
                             // CRLF, LF or CR line ends all give one entry per line. Lines that
                             // KarekodCozumle can't turn into a code come back null and are
                             // skipped.
-                            string[] satirlar = p.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                            string[] satirlar = itsText.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                             foreach (string satir in satirlar)
                             {
                                 Karekod karekod = Yardimcilar.KarekodCozumle(satir);
@@ -1596,9 +1596,9 @@ and r.silindi = 0
                                 Tools.Insert<Akibet>(connection, akibet);
                                 karekod.KKDurum = (byte)Enums.KarekodDurumu.ReceteyeVerildi;
                                 Result r1 = Tools.Update<Karekod>(connection, karekod);
-                                qtOk2++;
+                                baglananKarekod++;
                             }
-                            lblSayi.Text = string.Format("R({0}) KK({1})", qtOk1, qtOk2 + ")");
+                            lblSayi.Text = string.Format("R({0}) KK({1})", islenenRecete, baglananKarekod + ")");
                         }
                     }
                     catch (Exception er)
@@ -1609,7 +1609,7 @@ and r.silindi = 0
 
                 chkReceteKarekodBagla.Text = "Rct KK Bağla " + lblSayi.Text;
                 chkReceteKarekodBagla.ForeColor = Color.Green;
-                mesajlar.Append(string.Format("Reçete İlaçları Alındı:({1}){0};", DateTime.Now, qtOk2));
+                mesajlar.Append(string.Format("Reçete İlaçları Alındı:({1}){0};", DateTime.Now, baglananKarekod));
                 DurumKaydet("Devam");
             }
             #endregion
@@ -1630,21 +1630,21 @@ and r.silindi = 0
                     try
                     {
                         Emanet emanet = new Emanet();
-                        string sBarkod = RowToString(dr, "GTIN");
+                        string gtin = RowToString(dr, "GTIN");
                         int? adet = Tools.RowToInt(dr["adet"]);
 
-                        if (!string.IsNullOrEmpty(sBarkod) && sBarkod.Length > 0)
+                        if (!string.IsNullOrEmpty(gtin) && gtin.Length > 0)
                         {
                             Karekod karekod = new Karekod();
                             karekod.GTIN = RowToString(dr, "GTIN");
                             karekod.SN = RowToString(dr, "SN");
                             karekod.BN = RowToString(dr, "BN").ToString();
                             karekod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
-                            string yil = RowToString(dr, "XD");
+                            string miad = RowToString(dr, "XD");
                             // Uses the same day-month-year layout as the invoice codes, with
                             // 0-based substrings. "31.12.2025" becomes "251231". A value shorter
                             // than 10 characters throws here, and the row ends in the catch below.
-                            karekod.XD = yil.Substring(8, 2) + yil.ToString().Substring(3, 2) + yil.ToString().Substring(0, 2);//ters
+                            karekod.XD = miad.Substring(8, 2) + miad.ToString().Substring(3, 2) + miad.ToString().Substring(0, 2);//ters
                             if (!string.IsNullOrEmpty(karekod.GTIN))
                             {
                                 // Drops the first character, so a 14-digit GTIN is matched against
@@ -1662,10 +1662,10 @@ and r.silindi = 0
                         }
                         else
                         {
-                            string prodName = RowToString(dr, "barkod");
-                            if (!string.IsNullOrEmpty(prodName))
+                            string barkod = RowToString(dr, "barkod");
+                            if (!string.IsNullOrEmpty(barkod))
                             {
-                                emanet.EmanetUrunId = Yardimcilar.UrunBul(connection, prodName);
+                                emanet.EmanetUrunId = Yardimcilar.UrunBul(connection, barkod);
 
                             }
                         }
@@ -1691,7 +1691,7 @@ and r.silindi = 0
                         // A row with a QR code stands for a single package, so its count is capped
                         // at 1. Without a code, adet identical Emanet rows are inserted; adet 3
                         // gives three rows.
-                        if (adet > 1 && !string.IsNullOrEmpty(sBarkod)) adet = 1;
+                        if (adet > 1 && !string.IsNullOrEmpty(gtin)) adet = 1;
                         for (int i = 0; i < adet; i++)
                         {
                             Result resultKK = Tools.Insert<Emanet>(connection, emanet);
