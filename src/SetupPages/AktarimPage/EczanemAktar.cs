@@ -194,7 +194,6 @@ eczane
 
                     int iOk = 0;
                     int iNok = 0;
-                    string btnKaydet = chkHastalariAl.Text;
                     lblToplam.Text = "Toplam Hasta :" + dt.Rows.Count;
                     foreach (DataRow dr in dt.Rows)
                     {
@@ -1590,12 +1589,11 @@ and r.silindi = 0
                                 akibet.AkibetIlgiliId = id.HasValue ? id.Value : 0;
                                 akibet.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.ReceteAna;
                                 akibet.AkibetKKId = karekod.KKId;
-                                DateTime? trhk = RowToDatetime(dataTable1.Rows[0], "RxReceteTarihi");
-                                akibet.AkibetTarihi = trhk;
+                                akibet.AkibetTarihi = RowToDatetime(dataTable1.Rows[0], "RxReceteTarihi");
                                 akibet.AkibetTipi = (byte)Enums.akibettipi.ReceteVerme;
                                 Tools.Insert<Akibet>(connection, akibet);
                                 karekod.KKDurum = (byte)Enums.KarekodDurumu.ReceteyeVerildi;
-                                Result r1 = Tools.Update<Karekod>(connection, karekod);
+                                Tools.Update<Karekod>(connection, karekod);
                                 baglananKarekod++;
                             }
                             lblSayi.Text = string.Format("R({0}) KK({1})", islenenRecete, baglananKarekod + ")");
@@ -1618,8 +1616,7 @@ and r.silindi = 0
             {
                 mesajlar.Append(string.Format("Emanetler Başladı:{0};", DateTime.Now));
                 DurumKaydet("Devam");
-                string select = Sorgu.EczanemEmanet;
-                DataTable eEmanet = Tools.Select(eEczanemCon, select.ToString());
+                DataTable eEmanet = Tools.Select(eEczanemCon, Sorgu.EczanemEmanet);
                 lblToplam.Text = "Toplam Emanet : " + eEmanet.Rows.Count;
                 int nOk = 0;
                 int iOk = 0;
