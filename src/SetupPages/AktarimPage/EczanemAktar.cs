@@ -175,7 +175,7 @@ eczane
                 bool hata = false;
                 try
                 {
-                    dt = Tools.Select(eEczanemCon, selectSQl.ToString());
+                    dt = Tools.Select(eEczanemCon, selectSQl);
                 }
                 catch (Exception er)
                 {
@@ -204,15 +204,15 @@ eczane
                         // Spaces and dashes are removed and only the last 10 characters are kept.
                         // "0532 123 45 67" becomes "05321234567" and then "5321234567".
                         tel1 = RowToString(dr, "evtel").Replace(" ", "").Replace("-", "").Trim();
-                        tel2 = RowToString(dr, "istel").ToString().Replace(" ", "").Replace("-", "").Trim();
-                        tel3 = RowToString(dr, "ceptel").ToString().Replace(" ", "").Replace("-", "").Trim();
+                        tel2 = RowToString(dr, "istel").Replace(" ", "").Replace("-", "").Trim();
+                        tel3 = RowToString(dr, "ceptel").Replace(" ", "").Replace("-", "").Trim();
                         if (tel1.Length > 10) tel1 = tel1.Substring(tel1.Length - 10);
                         if (tel2.Length > 10) tel2 = tel2.Substring(tel2.Length - 10);
                         if (tel3.Length > 10) tel3 = tel3.Substring(tel3.Length - 10);
                         musteri.MusteriTCKN = RowToString(dr, "TCKN").Replace(" ", "").Replace("-", "").Trim();
                         // The national id is cut to its first 11 characters.
                         if (musteri.MusteriTCKN.Length > 11) musteri.MusteriTCKN = musteri.MusteriTCKN.Substring(0, 11);
-                        musteri.MusteriAdi = RowToString(dr, "adi").ToString();
+                        musteri.MusteriAdi = RowToString(dr, "adi");
                         musteri.MusteriSoyadi = RowToString(dr, "soyadi");
                         musteri.MusteriTelEv = tel1;
                         musteri.MusteriTelIs = tel2;
@@ -292,7 +292,7 @@ eczane
                  islem_turu not like('%Emanet%')
                  group by cari_id
                  order by adi";
-                System.Data.DataTable dataTable = Tools.Select(eEczanemCon, sorgu.ToString());
+                System.Data.DataTable dataTable = Tools.Select(eEczanemCon, sorgu);
                 lblToplam.Text = "Toplam Borç : " + dataTable.Rows.Count;
                 foreach (System.Data.DataRow dr in dataTable.Rows)
                 {
@@ -430,7 +430,7 @@ eczane
                 etickul,
                 eticsif
                 from cari where tipi = 'DEPO'");
-                DataTable dt = Tools.Select(eEczanemCon, selectSQl.ToString());
+                DataTable dt = Tools.Select(eEczanemCon, selectSQl);
                 lblToplam.Text = "Toplam Depo : " + dt.Rows.Count;
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -520,7 +520,7 @@ from cari where tipi = 'ECZANE'");
                 List<Eczaneler> eczaneler = null;
                 try
                 {
-                    eczaneler = Tools.Select<Eczaneler>(eEczanemCon, selectSQl.ToString(), null, CommandType.Text).Data;
+                    eczaneler = Tools.Select<Eczaneler>(eEczanemCon, selectSQl, null, CommandType.Text).Data;
                 }
                 catch (Exception er)
                 {
@@ -913,7 +913,7 @@ and r.silindi = 0
                     List<ReceteIlaclariEczanem> sdList = null;
                     try
                     {
-                        var resultRizet = Tools.Select<ReceteIlaclariEczanem>(eEczanemCon, sqlSatisDetay.ToString(), null, CommandType.Text);
+                        var resultRizet = Tools.Select<ReceteIlaclariEczanem>(eEczanemCon, sqlSatisDetay, null, CommandType.Text);
                         sdList = resultRizet.Data;
                     }
                     catch (Exception er)
@@ -1060,7 +1060,7 @@ and r.silindi = 0
                      where satis_tarihi between '{0}' and '{1}' 
                      and silindi =0 and satis_turu like  ('P%') order by RxReceteTarihi",
                      FBas.ToString("yyyy-MM-dd HH:mm"), FBit.ToString("yyyy-MM-dd HH:mm"));
-                        DataTable dtEldenler = Tools.Select(eEczanemCon, sqlSatisSelect.ToString());
+                        DataTable dtEldenler = Tools.Select(eEczanemCon, sqlSatisSelect);
                         var EldenAnaList = dtEldenler.ToList<EldenAna>();
                         var EldenHesapList = dtEldenler.ToList<EldenHesap>();
                         toplamRecete = toplamRecete + EldenAnaList.Count;
@@ -1344,7 +1344,7 @@ and r.silindi = 0
                     List<FaturaGiris> fatGiris = null;
                     try
                     {
-                        resultFG = Tools.Select<FaturaGiris>(eEczanemCon, fatGirdiSql.ToString(), null, CommandType.Text);
+                        resultFG = Tools.Select<FaturaGiris>(eEczanemCon, fatGirdiSql, null, CommandType.Text);
                         fatGiris = resultFG.Data;
                     }
                     catch (Exception err)
@@ -1368,7 +1368,7 @@ and r.silindi = 0
                     List<FaturaSatirGosterim> faturaSatirGosterims = null;
                     try
                     {
-                        var resultFgtirGstrmLst = Tools.Select<FaturaSatirGosterim>(eEczanemCon, fatGirdiSql.ToString(), null, CommandType.Text);
+                        var resultFgtirGstrmLst = Tools.Select<FaturaSatirGosterim>(eEczanemCon, fatGirdiSql, null, CommandType.Text);
                         faturaSatirGosterims = resultFgtirGstrmLst.Data;
                     }
                     catch (Exception err)
@@ -1454,7 +1454,7 @@ and r.silindi = 0
                             // XD is rebuilt from miad with SQL's 1-based SUBSTRING: characters
                             // 9–10, then 4–5, then 1–2. For a miad laid out as 31.12.2025 this
                             // gives "251231".
-                            var karekodlar = Tools.Select<Karekod>(eEczanemCon, fatGirdiSql.ToString(), null, CommandType.Text).Data;
+                            var karekodlar = Tools.Select<Karekod>(eEczanemCon, fatGirdiSql, null, CommandType.Text).Data;
                             StringBuilder akibetString = new StringBuilder();
                             lblKod = "K(" + kpOk + "/" + kpNok + ")";
                             for (int ki = 0; ki < karekodlar.Count; ki++)
@@ -1558,7 +1558,7 @@ and r.silindi = 0
                    its_text
                    from recete where its_text is not null and
                    recete_tarihi between '{0}' and '{1}' ", FBas.ToString("yyyy-MM-dd"), FBit.ToString("yyyy-MM-dd"));
-                        DataTable dataTable = Tools.Select(eEczanemCon, sqlAna.ToString());
+                        DataTable dataTable = Tools.Select(eEczanemCon, sqlAna);
                         okunanRecete = okunanRecete + dataTable.Rows.Count;
                         lblToplam.Text = string.Format("Tp Rçt ({0}): {1}", FBit.ToString("dd/MM"), okunanRecete);
                         lblSayi.Text = "";
@@ -1635,13 +1635,13 @@ and r.silindi = 0
                             Karekod karekod = new Karekod();
                             karekod.GTIN = RowToString(dr, "GTIN");
                             karekod.SN = RowToString(dr, "SN");
-                            karekod.BN = RowToString(dr, "BN").ToString();
+                            karekod.BN = RowToString(dr, "BN");
                             karekod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
                             string miad = RowToString(dr, "XD");
                             // Uses the same day-month-year layout as the invoice codes, with
                             // 0-based substrings. "31.12.2025" becomes "251231". A value shorter
                             // than 10 characters throws here, and the row ends in the catch below.
-                            karekod.XD = miad.Substring(8, 2) + miad.ToString().Substring(3, 2) + miad.ToString().Substring(0, 2);//ters
+                            karekod.XD = miad.Substring(8, 2) + miad.Substring(3, 2) + miad.Substring(0, 2);//ters
                             if (!string.IsNullOrEmpty(karekod.GTIN))
                             {
                                 // Drops the first character, so a 14-digit GTIN is matched against
