@@ -55,9 +55,9 @@ namespace TalreTo.SetupPages.AktarimPage
 
             // The barcode index is keyed on BarkodAdi. The left join also brings in products that
             // have no barcode.
-            var ir = Tools.Select<UrunIdBarkodAdi>(conVerilen, "select * from Urun left join Barkod on BarkodUrunId = UrunId");
+            var urunBarkodSonuc = Tools.Select<UrunIdBarkodAdi>(conVerilen, "select * from Urun left join Barkod on BarkodUrunId = UrunId");
             AList<UrunIdBarkodAdi, string> urunBarkodlari = new AList<UrunIdBarkodAdi, string>("BarkodAdi");
-            foreach (var urun in ir.Data)
+            foreach (var urun in urunBarkodSonuc.Data)
             {
                 urunBarkodlari.Add(urun);
             }
@@ -401,12 +401,12 @@ EPosta as EczaneMail
 
                 foreach (DataRow item in dataTable.Rows)
                 {
-                    string rowToString = RowToString(item, "Tutar");
-                    if (!string.IsNullOrEmpty(rowToString))
+                    string tutar = RowToString(item, "Tutar");
+                    if (!string.IsNullOrEmpty(tutar))
                     {
                         // A decimal comma becomes a dot so the amount can go straight into the
                         // UPDATE as a SQL number, for example "110,50" becomes "110.50".
-                        rowToString = rowToString.Replace(",", ".");
+                        tutar = tutar.Replace(",", ".");
                         // Debts are matched to patients through MusteriMerkezId, so patients must
                         // already be present in the target. Rows with no matching patient are
                         // skipped and counted neither as success nor as error.
@@ -422,17 +422,17 @@ EPosta as EczaneMail
                             // account too, not to the patient.
                             if (mst.MusteriYanCariId != null && mst.MusteriYanCariId > 0)
                             {
-                                Tools.Execute(conVerilen, $"update Musteri set MusteriNakitBorc += {rowToString} where MusteriId ={mst.MusteriYanCariId}");
+                                Tools.Execute(conVerilen, $"update Musteri set MusteriNakitBorc += {tutar} where MusteriId ={mst.MusteriYanCariId}");
                                 id = mst.MusteriYanCariId.Value;
                             }
                             else
                             {
-                                Tools.Execute(conVerilen, $"update Musteri set MusteriNakitBorc += {rowToString} where MusteriId ={mst.MusteriId}");
+                                Tools.Execute(conVerilen, $"update Musteri set MusteriNakitBorc += {tutar} where MusteriId ={mst.MusteriId}");
                                 id = mst.MusteriId;
                             }
                             ParaYazma paraYazma = new ParaYazma();
 
-                            paraYazma.ParaTutar = Convert.ToDecimal(rowToString, System.Globalization.CultureInfo.InvariantCulture);
+                            paraYazma.ParaTutar = Convert.ToDecimal(tutar, System.Globalization.CultureInfo.InvariantCulture);
                             paraYazma.ParaSilme = false;
                             paraYazma.ParaIlgiliTipi = 1;
                             paraYazma.ParaIlgiliId = id;
@@ -561,9 +561,9 @@ where UrunStokRaf is not null
 
                 // This second index holds only products whose barcode appears in the source stock
                 // list. The same barcode can match several rows, and the first match is used.
-                var ir2 = Tools.Select<UrunIdBarkodAdi>(conVerilen, $"select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({inQuery.ToString()}) ");
+                var stokUrunBarkodSonuc = Tools.Select<UrunIdBarkodAdi>(conVerilen, $"select * from Urun left join Barkod on BarkodUrunId = UrunId where BarkodAdi in({inQuery.ToString()}) ");
                 AList<UrunIdBarkodAdi, string> urunBarkodlari2 = new AList<UrunIdBarkodAdi, string>("BarkodAdi");
-                foreach (var urun in ir2.Data)
+                foreach (var urun in stokUrunBarkodSonuc.Data)
                 {
                     urunBarkodlari2.Add(urun);
                 }
