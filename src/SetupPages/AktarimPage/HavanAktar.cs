@@ -180,8 +180,6 @@ cross join GenelAyarlar
                     int basarili = 0;
                     int hatali = 0;
 
-                    string text = chkHastalariAl.Text;
-
                     lblToplam.Text = "Toplam Hasta :" + dataTable.Rows.Count;
                     foreach (DataRow item in dataTable.Rows)
                     {
@@ -298,7 +296,7 @@ from CariKart where IdCariTipi = 2";
                         var sr = Tools.Select(conVerilen, $"select * from Depo where DepoGLN ='{SqlMetni(item.DepoGLN)}'");
                         if (sr.Rows.Count > 0 && !string.IsNullOrEmpty(item.DepoGLN) && !string.IsNullOrEmpty(item.DepoAdresi) && !string.IsNullOrEmpty(item.DepoKullaniciKodu) && !string.IsNullOrEmpty(item.DepoSifre))
                         {
-                            var updResult = Tools.Execute(conVerilen, $"update Depo set DepoAdresi += ' x{SqlMetni(item.DepoGLN)}x' ,DepoKullaniciKodu='{SqlMetni(item.DepoKullaniciKodu)}',DepoSifre='{SqlMetni(item.DepoSifre)}'  where DepoGLN='{SqlMetni(item.DepoGLN)}'");
+                            Tools.Execute(conVerilen, $"update Depo set DepoAdresi += ' x{SqlMetni(item.DepoGLN)}x' ,DepoKullaniciKodu='{SqlMetni(item.DepoKullaniciKodu)}',DepoSifre='{SqlMetni(item.DepoSifre)}'  where DepoGLN='{SqlMetni(item.DepoGLN)}'");
                             basarili++;
                             continue;
                         }
@@ -612,9 +610,7 @@ where UrunStokRaf is not null
                 mesajlar.Append($"Emanetler Başladı:{DateTime.Now};");
                 DurumKaydet("Devam");
 
-                string sorgu = Sorgu.HavanEmanet;
-
-                DataTable dataTable = Tools.Select(conAlinan, sorgu.ToString());
+                DataTable dataTable = Tools.Select(conAlinan, Sorgu.HavanEmanet);
                 lblToplam.Text = "Toplam Emanet : " + dataTable.Rows.Count;
                 int basarili = 0;
                 int hatali = 0;
