@@ -105,7 +105,7 @@ cross join GenelAyarlar
 
                 try
                 {
-                    Result<System.Collections.Generic.List<Eczanem>> selectResult = Tools.Select<Eczanem>(conAlinan, sorgu.ToString());
+                    Result<System.Collections.Generic.List<Eczanem>> selectResult = Tools.Select<Eczanem>(conAlinan, sorgu);
                     // An empty source ends the whole transfer here, and none of the later parts
                     // run; the clock stops and the buttons come back.
                     if (selectResult.Data.Count == 0)
@@ -161,7 +161,7 @@ cross join GenelAyarlar
 
                 try
                 {
-                    dataTable = Tools.Select(conAlinan, sql.ToString());
+                    dataTable = Tools.Select(conAlinan, sql);
                 }
                 catch (Exception ex)
                 {
@@ -190,7 +190,7 @@ cross join GenelAyarlar
                         string cepTel = "";
 
                         Evtelefonu = RowToString(item, "evtel").Replace(" ", "").Replace("-", "").Trim();
-                        cepTel = RowToString(item, "ceptel").ToString().Replace(" ", "").Replace("-", "").Trim();
+                        cepTel = RowToString(item, "ceptel").Replace(" ", "").Replace("-", "").Trim();
 
                         // Only the last 10 characters are kept, so a leading country or trunk
                         // prefix is cut off. For example "+90 532 123 45 67" becomes
@@ -207,7 +207,7 @@ cross join GenelAyarlar
                         // dashes are removed.
                         if (tempMusteri.MusteriTCKN.Length > 11) tempMusteri.MusteriTCKN = tempMusteri.MusteriTCKN.Substring(0, 11);
 
-                        tempMusteri.MusteriAdi = RowToString(item, "adi").ToString();
+                        tempMusteri.MusteriAdi = RowToString(item, "adi");
                         tempMusteri.MusteriSoyadi = RowToString(item, "soyadi");
                         tempMusteri.MusteriTelEv = Evtelefonu;
                         tempMusteri.MusteriTelIs = Istelefon;
@@ -282,7 +282,7 @@ Fax as DepoTelFax,
 VergiDairesi as DepoVD,
 VergiNo as DepoVN 
 from CariKart where IdCariTipi = 2";
-                DataTable dataTable = Tools.Select(conAlinan, sql.ToString());
+                DataTable dataTable = Tools.Select(conAlinan, sql);
                 lblToplam.Text = "Toplam Depo : " + dataTable.Rows.Count;
                 List<Depo> depolar = dataTable.ToList<Depo>();
                 foreach (Depo item in depolar)
@@ -345,7 +345,7 @@ EPosta as EczaneMail
                 List<Eczaneler> eczaneler = null;
                 try
                 {
-                    eczaneler = Tools.Select<Eczaneler>(conAlinan, sql.ToString()).Data;
+                    eczaneler = Tools.Select<Eczaneler>(conAlinan, sql).Data;
                 }
                 catch (Exception ex)
                 {
@@ -393,7 +393,7 @@ EPosta as EczaneMail
                 string sql = @"
                  select *,Borcu-Alacagi as Tutar from [vwVeresiyeListesiBakiye] where Borcu-Alacagi<>0";
 
-                DataTable dataTable = Tools.Select(conAlinan, sql.ToString());
+                DataTable dataTable = Tools.Select(conAlinan, sql);
 
                 lblToplam.Text = "Toplam Borç : " + dataTable.Rows.Count;
 
@@ -490,7 +490,7 @@ when CHARINDEX(' ',DoktorAdi)>0 then
  from doktor where IdDoktor in ( select IdDoktor from Recete  where IslemTarihi > '{ReceteBaslangic:yyyy-MM-dd}' ) 
 ";
 
-                DataTable dataTable = Tools.Select(conAlinan, sorgu.ToString());
+                DataTable dataTable = Tools.Select(conAlinan, sorgu);
 
                 var list = dataTable.ToList<Doktor>();
 
@@ -543,7 +543,7 @@ FROM Urun as u
 where UrunStokRaf is not null
 ";
 
-                DataTable dataTable = Tools.Select(conAlinan, sql.ToString());
+                DataTable dataTable = Tools.Select(conAlinan, sql);
 
                 StringBuilder inQuery = new StringBuilder();
 
