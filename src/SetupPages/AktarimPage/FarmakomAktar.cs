@@ -273,9 +273,9 @@ from Kurum  where KARTTIP = 'D'
                 var result = Tools.Select<Depo>(conn, commnd, null, CommandType.Text);
                 if (result.State == ResultState.Success && result.Data != null)
                 {
-                    foreach (var hst in result.Data)
+                    foreach (var depo in result.Data)
                     {
-                        var insertRresult = Tools.Insert<Depo>(conn1, hst);
+                        var insertRresult = Tools.Insert<Depo>(conn1, depo);
                         if (insertRresult.State == ResultState.Success)
                         {
                             bsay++;
@@ -317,9 +317,9 @@ from Kurum  where KARTTIP = 'D'
                 if (result.State == ResultState.Success && result.Data != null)
                 {
                     lblToplam.Text = "Toplam Eczane: " + result.Data.Count.ToString();
-                    foreach (var hst in result.Data)
+                    foreach (var eczane in result.Data)
                     {
-                        var insertRresult = Tools.Insert<Eczaneler>(conn1, hst);
+                        var insertRresult = Tools.Insert<Eczaneler>(conn1, eczane);
                         if (insertRresult.State == ResultState.Success)
                         {
                             bsay++;
@@ -367,9 +367,9 @@ from DOKTOR
                 if (result.State == ResultState.Success && result.Data != null)
                 {
                     lblToplam.Text = "Toplam Doktor: " + result.Data.Count.ToString();
-                    foreach (var hst in result.Data)
+                    foreach (var doktor in result.Data)
                     {
-                        var insertRresult = Tools.Insert<Doktor>(conn1, hst);
+                        var insertRresult = Tools.Insert<Doktor>(conn1, doktor);
                         if (insertRresult.State == ResultState.Success)
                         {
                             bsay++;
@@ -625,10 +625,10 @@ order by ParaTutar desc
                 if (musteris != null && musteris.Count == 0)
                 {
                     lblToplam.Text = "Hastalar İndexleniyor";
-                    Result<List<Musteri>> msteri = null;
+                    Result<List<Musteri>> musteriSonuc = null;
                     try
                     {
-                        msteri = Tools.Select<Musteri>(conn1, "Select MusteriId,MusteriMerkezId,MusteriAdi from Musteri where MusteriMerkezId is not null", null, CommandType.Text);
+                        musteriSonuc = Tools.Select<Musteri>(conn1, "Select MusteriId,MusteriMerkezId,MusteriAdi from Musteri where MusteriMerkezId is not null", null, CommandType.Text);
                     }
                     catch (Exception ex)
                     {
@@ -636,7 +636,7 @@ order by ParaTutar desc
                     }
 
 
-                    foreach (var item in msteri.Data)
+                    foreach (var item in musteriSonuc.Data)
                     {
                         try
                         {
@@ -658,11 +658,11 @@ order by ParaTutar desc
                 if (result.State == ResultState.Success && result.Data != null)
                 {
                     StringBuilder akibetler = new StringBuilder();
-                    foreach (var emNnt in result.Data)
+                    foreach (var emanet in result.Data)
                     {
-                        var kkres = emNnt.ToKarekod();
-                        kkres.KKDurum = 1;
-                        if (string.IsNullOrEmpty(kkres.GTIN))
+                        var karekod = emanet.ToKarekod();
+                        karekod.KKDurum = 1;
+                        if (string.IsNullOrEmpty(karekod.GTIN))
                         {
                             bhay++;
                             continue;
@@ -670,28 +670,28 @@ order by ParaTutar desc
                         // The held-item GTIN already carries a leading "0" from the query. It is
                         // stripped here so it matches the product barcode keys. A GTIN of just "0"
                         // gives an empty key.
-                        var kkList = urunGTINList[kkres.GTIN.Substring(1, kkres.GTIN.Length - 1)];
+                        var kkList = urunGTINList[karekod.GTIN.Substring(1, karekod.GTIN.Length - 1)];
                         if (kkList != null && kkList.Count > 0)
                         {
-                            kkres.KKUrunId = kkList[0].UrunId;
+                            karekod.KKUrunId = kkList[0].UrunId;
                         }
                         //Önce karekodu ekliyoruz
-                        var insertRresult = Tools.Insert<Karekod>(conn1, kkres);
+                        var insertRresult = Tools.Insert<Karekod>(conn1, karekod);
                         if (insertRresult.State == ResultState.Success)
                         {
 
                             try
                             {
                                 //Önce emanetle aktarım için bir emanet oluşturuyoruz
-                                var eman = emNnt;
-                                emNnt.EmanetKKId = kkres.KKId;
+                                var eman = emanet;
+                                emanet.EmanetKKId = karekod.KKId;
                                 // When no product matched the GTIN, the held item is written
                                 // without a product.
-                                if (kkres.KKUrunId.HasValue) emNnt.EmanetUrunId = kkres.KKUrunId.Value;
+                                if (karekod.KKUrunId.HasValue) emanet.EmanetUrunId = karekod.KKUrunId.Value;
                                 // Source patient numbers (HASTANO) are mapped to the new MusteriId
                                 // through musteris. When no patient matches, EmanetMusteriId keeps
                                 // whatever the row already held.
-                                var musts = musteris[emNnt.AktarimMusteriId];
+                                var musts = musteris[emanet.AktarimMusteriId];
                                 if (musts != null && musts.Count > 0)
                                 {
                                     eman.EmanetMusteriId = musts[0].MusteriId;
@@ -707,7 +707,7 @@ order by ParaTutar desc
                                     // loop, and only for held items whose insert succeeded. The
                                     // date is written as yyyy-MM-dd text.
                                     akibetler.AppendFormat("insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}'); ",
-                                        kkres.KKId, (int)SelravikAkbtIlgiliTipi.KutuSiparis, eman.EmanetMusteriId, (int)SelravikAkbtTipi.EmanetYazildi, eman.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
+                                        karekod.KKId, (int)SelravikAkbtIlgiliTipi.KutuSiparis, eman.EmanetMusteriId, (int)SelravikAkbtTipi.EmanetYazildi, eman.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
                                     bsay++;
                                 }
                                 else
