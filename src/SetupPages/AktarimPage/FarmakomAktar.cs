@@ -683,7 +683,6 @@ order by ParaTutar desc
                             try
                             {
                                 //Önce emanetle aktarım için bir emanet oluşturuyoruz
-                                var eman = emanet;
                                 emanet.EmanetKKId = karekod.KKId;
                                 // When no product matched the GTIN, the held item is written
                                 // without a product.
@@ -694,20 +693,20 @@ order by ParaTutar desc
                                 var musts = musteris[emanet.AktarimMusteriId];
                                 if (musts != null && musts.Count > 0)
                                 {
-                                    eman.EmanetMusteriId = musts[0].MusteriId;
+                                    emanet.EmanetMusteriId = musts[0].MusteriId;
                                 }
-                                eman.EmanetIslemTipi = 0;
-                                eman.EmanetIslemId = 0;
-                                eman.EmanetSilme = false;
+                                emanet.EmanetIslemTipi = 0;
+                                emanet.EmanetIslemId = 0;
+                                emanet.EmanetSilme = false;
                                 //Daha sonra oluşturduğumuz emaneti veri tabanına ekliyoruz
-                                var emRslt = Tools.Insert<Emanet>(conn1, eman);
+                                var emRslt = Tools.Insert<Emanet>(conn1, emanet);
                                 if (emRslt.State == ResultState.Success)
                                 {
                                     // History rows are collected and sent in one batch after the
                                     // loop, and only for held items whose insert succeeded. The
                                     // date is written as yyyy-MM-dd text.
                                     akibetler.AppendFormat("insert into akibet(AkibetKKId,AkibetIlgiliTipi,AkibetIlgiliId,AkibetTipi,AkibetTarihi) values({0},{1},{2},{3},'{4}'); ",
-                                        karekod.KKId, (int)SelravikAkbtIlgiliTipi.KutuSiparis, eman.EmanetMusteriId, (int)SelravikAkbtTipi.EmanetYazildi, eman.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
+                                        karekod.KKId, (int)SelravikAkbtIlgiliTipi.KutuSiparis, emanet.EmanetMusteriId, (int)SelravikAkbtTipi.EmanetYazildi, emanet.EmanetIslemTarihi.ToString("yyyy-MM-dd"));
                                     bsay++;
                                 }
                                 else
