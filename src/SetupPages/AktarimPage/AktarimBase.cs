@@ -267,14 +267,14 @@ namespace TalreTo.SetupPages.AktarimPage
         public void txtConnectionText_MouseDown(object sender, MouseEventArgs e)
         {
             TextBox con = (TextBox)sender;
-            ConnectionForm clc = new ConnectionForm();
-            clc.ConnectionString = con.Text;
+            ConnectionForm baglantiFormu = new ConnectionForm();
+            baglantiFormu.ConnectionString = con.Text;
             // Cancelling leaves the connection text unchanged.
-            if (clc.ShowDialog() == DialogResult.OK)
+            if (baglantiFormu.ShowDialog() == DialogResult.OK)
             {
-                con.Text = clc.ConnectionString;
+                con.Text = baglantiFormu.ConnectionString;
             }
-            clc.Dispose();
+            baglantiFormu.Dispose();
         }
         public void EmanetAdetDuzelt(SqlConnection bc)
         {

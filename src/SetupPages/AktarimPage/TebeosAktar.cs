@@ -551,11 +551,11 @@ SELECT
 
 
 ";
-                    System.Data.DataTable dtx = Tools.Select(AlinanConnection, queryEm);
+                    System.Data.DataTable dtEmanetler = Tools.Select(AlinanConnection, queryEm);
 
-                    if (dtx != null)
+                    if (dtEmanetler != null)
                     {
-                        lblToplam.Text = "Toplam Emanet:" + dtx.Rows.Count.ToString();
+                        lblToplam.Text = "Toplam Emanet:" + dtEmanetler.Rows.Count.ToString();
                         System.Data.DataTable dtEklenemeyenEmanet = new System.Data.DataTable();
                         dtEklenemeyenEmanet.Columns.Add("MusteriAdi");
                         dtEklenemeyenEmanet.Columns.Add("EmanetUrunAdi");
@@ -563,7 +563,7 @@ SELECT
                         dtEklenemeyenEmanet.Columns.Add("Karekod");
                         dtEklenemeyenEmanet.Columns.Add("Tarih");
                         dtEklenemeyenEmanet.Columns.Add("Message");
-                        foreach (DataRow dr in dtx.Rows)
+                        foreach (DataRow dr in dtEmanetler.Rows)
                         {
                             string karekod = RowToString(dr, "KAREKOD");
                             int? tebeosHastaId = RowToInt(dr, "TebeosHastaId");
