@@ -136,10 +136,9 @@ where h.HASTA_ADI<>'' ");
             {
                 mesajlar.Append($"Hastalar Başladı:{DateTime.Now};");
                 DurumKaydet("Devam");
-                string selectHasta = queryMusteri;
                 int basarili = 0;
                 int basarisiz = 0;
-                Result<List<Musteri>> sonucHastalar = Tools.Select<Musteri>(AlinanConnection, selectHasta);
+                Result<List<Musteri>> sonucHastalar = Tools.Select<Musteri>(AlinanConnection, queryMusteri);
                 if (sonucHastalar.State == ResultState.Success && sonucHastalar.Data != null)
                 {
                     lblToplam.Text = $"Toplam Hasta : {sonucHastalar.Data.Count}";
@@ -601,7 +600,7 @@ SELECT
                                     {
                                         kareKod = sonuc.Data[0];
                                         kareKod.KKDurum = (byte)Enums.KarekodDurumu.EmanetVerildi;
-                                        var sonucStokUp = Tools.Execute(yazilacakConnection, $"UPDATE KAREKOD SET KKDurum={kareKod.KKDurum}  WHERE KKID={kareKod.KKId} ");
+                                        Tools.Execute(yazilacakConnection, $"UPDATE KAREKOD SET KKDurum={kareKod.KKDurum}  WHERE KKID={kareKod.KKId} ");
                                         if (!kareKod.KKUrunId.HasValue)
                                         {
                                             kareKod.KKUrunId = urunBarkod?.UrunId;
