@@ -117,15 +117,15 @@ namespace TalreTo.SetupPages
                 {
                     string zipname = SetupVariables.MSSQLNames[SetupVariables.SystemBitIndex];
                     string execname = "setup.exe";
-                    string tempment = SetupVariables.TempPath + zipname;
+                    string zipPath = SetupVariables.TempPath + zipname;
 
-                    if (!File.Exists(tempment))
+                    if (!File.Exists(zipPath))
                     {
                         ChangeButtonState(SetupButtons.CancelButton, new ButtonState() { Enable = true, Visible = true });
                         AddEvent("MSSQL Kurulumu", " İndirme İşlemi", "Başladı", Color.LightGreen);
                         try
                         {
-                            ToolKit.Downloader.DownloadFile(SetupVariables.ServerURL + zipname, tempment, new ProgressEventHandler(x =>
+                            ToolKit.Downloader.DownloadFile(SetupVariables.ServerURL + zipname, zipPath, new ProgressEventHandler(x =>
                             {
                             }));
                             AddEvent("MSSQL Kurulumu", "İndirme İşlemi", "Tamamlandı", Color.LightGreen);
@@ -140,15 +140,15 @@ namespace TalreTo.SetupPages
 
                         }
                     }
-                    string ecsPath = SetupVariables.ExtractPath;
+                    string extractPath = SetupVariables.ExtractPath;
 
-                    if (!Directory.Exists(ecsPath))
-                        Directory.CreateDirectory(ecsPath);
+                    if (!Directory.Exists(extractPath))
+                        Directory.CreateDirectory(extractPath);
 
                     AddEvent("MSSQL Kurulumu", "Zip dosyası açılıyor..", "Başladı", Color.LightGreen);
                     try
                     {
-                        ToolKit.Downloader.UnZipFiles(SetupVariables.TempPath + zipname, ecsPath);
+                        ToolKit.Downloader.UnZipFiles(SetupVariables.TempPath + zipname, extractPath);
                         AddEvent("MSSQL Kurulumu", "Zip dosyası açıldı..", "Tamamlandı", Color.LightGreen);
 
                     }
@@ -161,13 +161,13 @@ namespace TalreTo.SetupPages
 
                     }
 
-                    if (File.Exists(ecsPath + "MSSQL\\" + execname))
+                    if (File.Exists(extractPath + "MSSQL\\" + execname))
                     {
 
                         AddEvent("MSSQL Kurulumu", "MSSQL Server Kuruluyor...", "Başladı", Color.LightGreen);
                         try
                         {
-                            SetupSQL(ecsPath + "MSSQL\\" + execname, SetupVariables.SQLSetupParameters);
+                            SetupSQL(extractPath + "MSSQL\\" + execname, SetupVariables.SQLSetupParameters);
                             sqlSetup = true;
                             AddEvent("MSSQL Kurulumu", "MSSQL Server Kuruldu", "Tamamlandı", Color.LightGreen);
                         }
@@ -454,22 +454,22 @@ namespace TalreTo.SetupPages
                 XmlDocument xml = new System.Xml.XmlDocument();
                 xml.Load(SetupVariables.SetupDirectory + "SelravikEczane.exe.config");
                 System.Xml.XmlNodeList Xnodes = xml.SelectSingleNode("configuration").SelectSingleNode("connectionStrings").SelectNodes("add");
-                string key = "";
+                string connectionString = "";
                 XmlElement el = null;
                 foreach (XmlElement item in Xnodes)
                 {
                     if (item.Attributes["name"].Value == "eczanes")
                     {
                         el = item;
-                        key = item.Attributes["connectionString"].Value;
+                        connectionString = item.Attributes["connectionString"].Value;
                         break;
                     }
                 }
-                int sindex = key.ToLower().IndexOf("server=") + 7;
-                int eindex = key.IndexOf(";", sindex);
-                key = key.Remove(sindex, eindex - sindex);
-                key = key.Insert(sindex, SetupVariables.MainPcName + "\\" + SetupVariables.InstanceName);
-                el.SetAttribute("connectionString", key);
+                int serverStart = connectionString.ToLower().IndexOf("server=") + 7;
+                int serverEnd = connectionString.IndexOf(";", serverStart);
+                connectionString = connectionString.Remove(serverStart, serverEnd - serverStart);
+                connectionString = connectionString.Insert(serverStart, SetupVariables.MainPcName + "\\" + SetupVariables.InstanceName);
+                el.SetAttribute("connectionString", connectionString);
                 xml.Save(SetupVariables.SetupDirectory + "SelravikEczane.exe.config");
 
                 AddEvent("Config Ayarı", "App.Config Ayarları Yapıldı", "Tamamlandı", Color.LightGreen);
@@ -511,9 +511,9 @@ namespace TalreTo.SetupPages
 
             try
             {
-                string DownloadSelravik = SetupVariables.ServerURL + "selravikEczane.zip";
+                string remoteFile = SetupVariables.ServerURL + "selravikEczane.zip";
                 string tempFile = SetupVariables.TempPath + "selravikEczane.zip";
-                ToolKit.Downloader.DownloadFile(DownloadSelravik, tempFile, new ProgressEventHandler(x => { }));
+                ToolKit.Downloader.DownloadFile(remoteFile, tempFile, new ProgressEventHandler(x => { }));
                 AddEvent("Selravik Eczane", "Selravik Eczane İndiriliyor", "Tamamlandı", Color.LightGreen);
                 return tempFile;
             }
@@ -640,8 +640,8 @@ namespace TalreTo.SetupPages
         {
             AddEvent(vertext, "Kontrol Ediliyor", "Başlangıç", Color.LightGreen);
             Microsoft.Win32.RegistryKey Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full");
-            string _v = Key == null ? "0" : (Key.GetValue("Release") ?? 0).ToString();
-            if (Convert.ToInt32(_v) < vers)
+            string release = Key == null ? "0" : (Key.GetValue("Release") ?? 0).ToString();
+            if (Convert.ToInt32(release) < vers)
             {                
                 if (!File.Exists(SetupVariables.TempPath + filename))
                 {
