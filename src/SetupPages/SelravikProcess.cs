@@ -245,8 +245,7 @@ namespace TalreTo.SetupPages
             #region Selravik Eczane İndirme
             this.PencereninIsParcaciginda(() => lblTitle.Text = "Selravik Kuruluyor...");
             ChangeButtonState(SetupButtons.All, new ButtonState() { Enable = false, Visible = true });
-            string zipFile = "";
-            zipFile = DownloadFile();
+            string zipFile = DownloadFile();
             if (String.IsNullOrEmpty(zipFile))
             {
                 MessageBox.Show("Selravik dosyaları indirilirken bir hata oluştu. Kurulum devam edemez. Çıkılıyor.");
