@@ -20,48 +20,48 @@ namespace TalreTo
             try
             {
                 if (karekod.Substring(0, 3) != "010" | karekod.Substring(16, 2) != "21") return null;
-                Karekod kareKod = new Karekod();
+                Karekod sonuc = new Karekod();
                 karekod = karekod.Trim();
-                string[] ayirici;
-                string[] ayirici2;
+                string[] parcalar17;
+                string[] parcalar10;
                 // A dash stands in for the separator after the serial. After the dash come "17",
                 // six date digits, "10", then the batch. So XD starts at dash+3 and BN at dash+11.
                 if (karekod.IndexOf('-') > 0)
                 {
-                    kareKod.GTIN = karekod.Substring(2, 14);
-                    kareKod.SN = karekod.Substring(18, karekod.IndexOf('-') - 18);
-                    kareKod.XD = karekod.Substring(karekod.IndexOf('-') + 3, 6);
-                    kareKod.BN = karekod.Substring(karekod.IndexOf('-') + 11, karekod.Length - karekod.IndexOf('-') - 11);
+                    sonuc.GTIN = karekod.Substring(2, 14);
+                    sonuc.SN = karekod.Substring(18, karekod.IndexOf('-') - 18);
+                    sonuc.XD = karekod.Substring(karekod.IndexOf('-') + 3, 6);
+                    sonuc.BN = karekod.Substring(karekod.IndexOf('-') + 11, karekod.Length - karekod.IndexOf('-') - 11);
                     // Day "00" means the end of the month: "250200" becomes "250228".
-                    if (kareKod.XD.Substring(4, 2) == "00")
+                    if (sonuc.XD.Substring(4, 2) == "00")
                     {
-                        int gun = DateTime.DaysInMonth(Convert.ToInt32("20" + kareKod.XD.Substring(0, 2)), Convert.ToInt32(kareKod.XD.Substring(2, 2)));
-                        kareKod.XD = kareKod.XD.Substring(0, 4) + gun.ToString();
+                        int gun = DateTime.DaysInMonth(Convert.ToInt32("20" + sonuc.XD.Substring(0, 2)), Convert.ToInt32(sonuc.XD.Substring(2, 2)));
+                        sonuc.XD = sonuc.XD.Substring(0, 4) + gun.ToString();
 
                     }
-                    return kareKod;
+                    return sonuc;
                 }
 
-                kareKod.GTIN = karekod.Substring(2, 14);
+                sonuc.GTIN = karekod.Substring(2, 14);
                 // Drops the GTIN part and the "21" identifier, leaving serial, "17", date, "10",
                 // batch.
                 karekod = karekod.Substring(16, karekod.Length - 16);
                 karekod = karekod.Remove(0, 2);
-                ayirici = Regex.Split(karekod, "17");
-                ayirici2 = Regex.Split(karekod, "10");
+                parcalar17 = Regex.Split(karekod, "17");
+                parcalar10 = Regex.Split(karekod, "10");
                 // A single "17" gives SN before it, XD as the next six characters, and BN after
                 // skipping the date and "10".
-                if (ayirici.GetLength(0) == 2)
+                if (parcalar17.GetLength(0) == 2)
                 {
-                    kareKod.SN = ayirici[0];
-                    kareKod.XD = ayirici[1].Substring(0, 6);
-                    kareKod.BN = ayirici[1].Remove(0, 8);
+                    sonuc.SN = parcalar17[0];
+                    sonuc.XD = parcalar17[1].Substring(0, 6);
+                    sonuc.BN = parcalar17[1].Remove(0, 8);
                 }
-                else if (ayirici.GetLength(0) > 2 && ayirici2.GetLength(0) == 2)
+                else if (parcalar17.GetLength(0) > 2 && parcalar10.GetLength(0) == 2)
                 {
-                    kareKod.SN = ayirici2[0].Substring(0, ayirici2[0].Length - 8);
-                    kareKod.XD = ayirici2[0].Substring(ayirici2[0].Length - 6, 6);
-                    kareKod.BN = ayirici2[1];
+                    sonuc.SN = parcalar10[0].Substring(0, parcalar10[0].Length - 8);
+                    sonuc.XD = parcalar10[0].Substring(parcalar10[0].Length - 6, 6);
+                    sonuc.BN = parcalar10[1];
                 }
                 else
                 {
@@ -89,9 +89,9 @@ namespace TalreTo
                         {
                             kons = c;
                         }
-                        kareKod.SN = karekod.Substring(0, kons);
-                        kareKod.XD = karekod.Substring(kons + 2, 6);
-                        kareKod.BN = karekod.Substring(kons + 10, karekod.Length - kons - 10);
+                        sonuc.SN = karekod.Substring(0, kons);
+                        sonuc.XD = karekod.Substring(kons + 2, 6);
+                        sonuc.BN = karekod.Substring(kons + 10, karekod.Length - kons - 10);
                     }
                     else
                     {
@@ -126,9 +126,9 @@ namespace TalreTo
                             if (!kontrolXDHatali)
                             {
                                 int kons = xdkons;
-                                kareKod.SN = karekod.Substring(0, kons);
-                                kareKod.XD = karekod.Substring(kons + 2, 6);
-                                kareKod.BN = karekod.Substring(kons + 10, karekod.Length - kons - 10);
+                                sonuc.SN = karekod.Substring(0, kons);
+                                sonuc.XD = karekod.Substring(kons + 2, 6);
+                                sonuc.BN = karekod.Substring(kons + 10, karekod.Length - kons - 10);
 
                             }
                         }
@@ -136,17 +136,17 @@ namespace TalreTo
 
                 }
                 // Any part that was not found makes the whole result null.
-                if (kareKod.BN == null | kareKod.SN == null | kareKod.GTIN == null | kareKod.XD == null) kareKod = null;
-                if (kareKod != null)
+                if (sonuc.BN == null | sonuc.SN == null | sonuc.GTIN == null | sonuc.XD == null) sonuc = null;
+                if (sonuc != null)
                 {
-                    if (kareKod.XD.Substring(4, 2) == "00")
+                    if (sonuc.XD.Substring(4, 2) == "00")
                     {
-                        int gun = DateTime.DaysInMonth(Convert.ToInt32("20" + kareKod.XD.Substring(0, 2)), Convert.ToInt32(kareKod.XD.Substring(2, 2)));
-                        kareKod.XD = kareKod.XD.Substring(0, 4) + gun.ToString();
+                        int gun = DateTime.DaysInMonth(Convert.ToInt32("20" + sonuc.XD.Substring(0, 2)), Convert.ToInt32(sonuc.XD.Substring(2, 2)));
+                        sonuc.XD = sonuc.XD.Substring(0, 4) + gun.ToString();
 
                     }
                 }
-                return kareKod;
+                return sonuc;
             }
             catch (Exception)
             {
@@ -180,12 +180,12 @@ namespace TalreTo
                 var sonuc = Tools.Insert(con, kk);
                 if (sonuc.State == ResultState.Success)
                 {
-                    Akibet aak = new Akibet();
-                    aak.AkibetTarihi = DateTime.Now;
-                    aak.AkibetTipi = (byte)Enums.akibettipi.BelirsizGelis;
-                    aak.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.Belirsiz;
-                    aak.AkibetKKId = kk.KKId;
-                    var sonuc2 = Tools.Insert(con, aak);
+                    Akibet akibet = new Akibet();
+                    akibet.AkibetTarihi = DateTime.Now;
+                    akibet.AkibetTipi = (byte)Enums.akibettipi.BelirsizGelis;
+                    akibet.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.Belirsiz;
+                    akibet.AkibetKKId = kk.KKId;
+                    var sonuc2 = Tools.Insert(con, akibet);
                 }
                 return sonuc;
             }
