@@ -21,7 +21,6 @@ namespace TalreTo
             {
                 if (karekod.Substring(0, 3) != "010" | karekod.Substring(16, 2) != "21") return null;
                 Karekod sonuc = new Karekod();
-                karekod = karekod.Trim();
                 string[] parcalar17;
                 string[] parcalar10;
                 // A dash stands in for the separator after the serial. After the dash come "17",
@@ -70,7 +69,6 @@ namespace TalreTo
                     // Two candidates with the same date text make Add throw, which is caught and
                     // returns null.
                     Dictionary<string, int> xds = new Dictionary<string, int>();
-                    int sayi = 0;
                     int konum = 0;
                     while (karekod.IndexOf("17", konum) > -1)
                     {
@@ -80,7 +78,6 @@ namespace TalreTo
                                 if (konum > 5)
                                     xds.Add(karekod.Substring(konum + 2, 6), konum);
                         konum = konum + 2;
-                        sayi++;
                     }
                     if (xds.Count == 1)
                     {
@@ -125,10 +122,9 @@ namespace TalreTo
 
                             if (!kontrolXDHatali)
                             {
-                                int kons = xdkons;
-                                sonuc.SN = karekod.Substring(0, kons);
-                                sonuc.XD = karekod.Substring(kons + 2, 6);
-                                sonuc.BN = karekod.Substring(kons + 10, karekod.Length - kons - 10);
+                                sonuc.SN = karekod.Substring(0, xdkons);
+                                sonuc.XD = karekod.Substring(xdkons + 2, 6);
+                                sonuc.BN = karekod.Substring(xdkons + 10, karekod.Length - xdkons - 10);
 
                             }
                         }
@@ -185,7 +181,7 @@ namespace TalreTo
                     akibet.AkibetTipi = (byte)Enums.akibettipi.BelirsizGelis;
                     akibet.AkibetIlgiliTipi = (byte)Enums.AkibetIlgiliTipi.Belirsiz;
                     akibet.AkibetKKId = kk.KKId;
-                    var sonuc2 = Tools.Insert(con, akibet);
+                    Tools.Insert(con, akibet);
                 }
                 return sonuc;
             }
@@ -200,7 +196,6 @@ namespace TalreTo
         /// </summary>
         public static int UrunBul(SqlConnection con, string barkod)
         {
-            Barkod b = new Barkod();
             DataTable dt = ParametreliSec(con, "select * from Barkod where BarkodAdi = @BarkodAdi",
                 new SqlParameter("@BarkodAdi", barkod ?? string.Empty));
             if (dt.Rows.Count > 0)
