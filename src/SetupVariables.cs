@@ -189,7 +189,7 @@ namespace TalreTo
                 }
                 else
                 {
-                    return temizlikteKalacakTablolar;
+                    return varsayilanKalacakTablolar;
                 }
             }
         }
@@ -198,7 +198,7 @@ namespace TalreTo
         /// <summary>
         /// Used only when the downloaded list comes back empty.
         /// </summary>
-        static string[] temizlikteKalacakTablolar = new string[]
+        static string[] varsayilanKalacakTablolar = new string[]
         {
     "atc",
 "ayar",
