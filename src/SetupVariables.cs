@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
-using Selravik = System.Windows.Forms;
 
 namespace TalreTo
 {
